@@ -1,0 +1,39 @@
+using ZalmeDor.Core.Services;
+using ZalmeDor.IServices;
+
+
+namespace ZalmeDor.Services
+{
+	public class jalsaLio : ServiceManager
+	{
+		static jalsaLio()
+		{
+		}
+	
+		/// <summary>
+		/// The constructor is private, so the only instance comes from Services.
+		/// </summary>
+		private jalsaLio()
+		{
+		
+	
+		}
+
+
+		public static jalsaLio Services
+		{
+			get
+			{
+				if (m_Services == null)
+				{
+					// The instance is stored before InitializeServices runs, so code that reaches
+					// Services during initialization gets this same instance.
+					m_Services = new jalsaLio();
+					m_Services.InitializeServices();
+				}
+				return m_Services;
+			}
+		}
+	}
+	
+}

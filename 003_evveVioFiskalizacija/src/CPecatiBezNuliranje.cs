@@ -1,0 +1,42 @@
+using System;
+using evveVio.Base;
+using ZalmeDor.Core.Services;
+using ZalmeDor.Services;
+using ZalmeDor.LicenseManager;
+
+namespace evveVio.Fiskalizacija
+{
+	public class CPecatiBezNuliranje
+	{
+		CIzvestajBEZNuliranje izvestajBezNuliranje;
+		private string m_FiscalPath="";
+		public CPecatiBezNuliranje()
+		{
+			// Throws when no IConfigFunction service is registered; the menu command catches this
+			// and shows the message.
+			IConfigFunction iConfigFunctions = (IConfigFunction)(((ServiceManager)(jalsaLio.Services)).GetService(typeof(IConfigFunction)));
+			if (iConfigFunctions == null) throw new Exception("iConfigFunctions");
+			IConfigObject ioConfigFatalPath;
+			ioConfigFatalPath = null;
+			
+			ioConfigFatalPath = iConfigFunctions.GetConfig("FISCPATH");	
+			IConfigObject ioFiscPrintConfig = null;
+			ioFiscPrintConfig	=iConfigFunctions.GetConfig("FISCPRINT"); 
+			// The report object gets the FISCPRINT printer setting and the FISCPATH folder exactly
+			// as stored, without trimming.
+			izvestajBezNuliranje = new CIzvestajBEZNuliranje(ioFiscPrintConfig.Vrednost, ioConfigFatalPath.Vrednost);
+			if (ioConfigFatalPath != null)
+			{
+				m_FiscalPath =ioConfigFatalPath.Vrednost.Trim();	
+			}		
+		}		
+		public void PecatiIzvestaj()
+		{
+			// Without a licence nothing is printed and no message is shown.
+			if (LicenseCheker.isLicense())
+			{
+				izvestajBezNuliranje.IzvestajBEZNuliranje();
+			}
+		}
+	}
+}

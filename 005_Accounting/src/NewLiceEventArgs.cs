@@ -1,0 +1,7 @@
+namespace Accounting
+{
+    /// <summary>
+    /// Signature for handlers raised when a new person record is created.
+    /// </summary>
+    public delegate void NewLiceEventHandler(object sender, NewLiceEventArgs arg);
+}

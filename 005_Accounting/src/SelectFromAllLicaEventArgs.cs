@@ -1,0 +1,7 @@
+namespace Accounting
+{
+    /// <summary>
+    /// Signature for handlers raised when a person is selected from the full list.
+    /// </summary>
+    public delegate void SelectFromAllLicaEventHandler(object sender, SelectFromAllLicaEventArgs arg);
+}

@@ -1,0 +1,155 @@
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Drawing.Printing;
+using System.Data.SqlClient;
+
+using Microsoft.Reporting.WinForms;
+
+
+namespace Accounting
+{
+    /// <summary>
+    /// Report form for domestic invoices in A4 landscape.
+    /// </summary>
+    public class frmPrintingLandscape : System.Windows.Forms.Form
+    {
+
+        private Microsoft.Reporting.WinForms.ReportViewer rpTemplate;
+        private System.ComponentModel.IContainer components;
+
+        private string pecatac;
+        private bool isIzborPecatac;
+
+        public frmPrintingLandscape()
+        {
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+
+            rpTemplate.LocalReport.ReportEmbeddedResource = "pr07p01.IzlezniFakturi.PrintORPreviewJazici.Jazici.PrintFakturaLandscape.rdlc";
+
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Only the Stavki table is bound. Unlike the export form, exceptions are not caught here.
+        /// </summary>
+        public void AddDataSource(dsStavki dataSource)
+        {
+            Microsoft.Reporting.WinForms.ReportDataSource dataSet = new ReportDataSource();
+
+            dataSet.Name = "dsStavki_Stavki";
+            dataSet.Value = dataSource.Stavki;
+
+            rpTemplate.LocalReport.DataSources.Add(dataSet);
+        }
+
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.rpTemplate = new Microsoft.Reporting.WinForms.ReportViewer();
+            this.SuspendLayout();
+            // 
+            // rpTemplate
+            // 
+            this.rpTemplate.Location = new System.Drawing.Point(0, 0);
+            this.rpTemplate.Name = "rpTemplate";
+            this.rpTemplate.ShowProgress = false;
+            this.rpTemplate.ShowRefreshButton = false;
+            this.rpTemplate.Size = new System.Drawing.Size(779, 528);
+            this.rpTemplate.ProcessingMode = ProcessingMode.Local;
+            this.rpTemplate.TabIndex = 0;
+            this.rpTemplate.ZoomPercent = 119;
+            // 
+            // frmPrintingLandscape
+            // 
+            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(782, 528);
+            this.Controls.Add(this.rpTemplate);
+            this.Name = "frmPrintingLandscape";
+            this.Text = "Print preview";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.TopMost = false;
+            this.ResumeLayout(false);
+
+        }
+
+
+        #region Puclic methods
+
+        /// <summary>
+        /// Skipped when the printer was chosen in the dialog. Otherwise it prints the requested
+        /// copies and closes.
+        /// </summary>
+        public void PrintDocument(short copy)
+        {
+            if (isIzborPecatac == false)
+            {
+                System.Drawing.Printing.PageSettings pg = new System.Drawing.Printing.PageSettings();
+
+                pg.Landscape = true;
+
+                pg.Margins = new Margins(0, 50, 30, 30);
+
+                System.Drawing.Printing.PaperSize pz = new System.Drawing.Printing.PaperSize();
+                // Uses the A4 paper kind instead of a custom size, with Landscape turned on.
+                pz.RawKind = (int)PaperKind.A4;
+                pg.PaperSize = pz;
+
+                rpTemplate.LocalReport.PrintToPrinter(copy, pg, false);
+
+                this.Close();
+            }
+        }
+
+        /// <summary>
+        /// Prints one copy in landscape with zero top and bottom margins, and leaves the form open.
+        /// </summary>
+        public void PrintPreview()
+        {
+            System.Drawing.Printing.PageSettings pg = new System.Drawing.Printing.PageSettings();
+            pg.Landscape = true;
+
+            pg.Margins = new Margins(0, 50, 0, 0);
+
+            System.Drawing.Printing.PaperSize pz = new System.Drawing.Printing.PaperSize();
+            pz.RawKind = (int)PaperKind.A4;
+            pg.PaperSize = pz;
+
+            rpTemplate.LocalReport.PrintToPrinter(1, pg, false);
+        }
+
+        #endregion
+
+
+        #region Public properties
+
+        public void SetPrintReportProperties(bool izborPecatac, string pecatac)
+        {
+            this.pecatac = pecatac;
+            this.isIzborPecatac = izborPecatac;
+        }
+        #endregion
+    }
+}
