@@ -4,4 +4,8 @@ namespace Accounting
     /// Signature for handlers that receive status bar messages about person records.
     /// </summary>
     public delegate void StatusBarInfLicaEventHandler(object sender, StatusBarInfLicaEventArgs arg);
+
+    public class StatusBarInfLicaEventArgs : System.EventArgs
+    {
+    }
 }

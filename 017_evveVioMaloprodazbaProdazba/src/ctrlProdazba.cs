@@ -20,10 +20,6 @@ using pr07p01.ObjectIzleznaFaktura;
 namespace evveVio.Maloprodazba.Prodazba
 {
 	
-	/// <summary>
-	/// Subscribers receive null as arg, so they must not read it.
-	/// </summary>
-	public delegate void ExitFromProdazbaEventHandler(Object sender, ExitFromProdazbaEventArgs arg); 
 	
 	public class ctrlProdazba : System.Windows.Forms.UserControl
 	{

@@ -18,7 +18,6 @@ using ZalmeDor.IServices.MultiLang;
 
 namespace evveVio.Maloprodazba.Prodazba
 {
-    public delegate void CloseVkupenIznosEventHandler(object source, EventArgs arg);
 
     /// <summary>
     /// Shows the sale total in large digits. It sends the items to the fiscal register or prints a

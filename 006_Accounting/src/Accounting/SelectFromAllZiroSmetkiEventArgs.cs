@@ -8,4 +8,8 @@ namespace Accounting
     /// from the full list.
     /// </summary>
     public delegate void SelectFromAllZiroSmetkiEventHandler(object sender, SelectFromAllZiroSmetkiEventArgs arg);
+
+    public class SelectFromAllZiroSmetkiEventArgs : System.EventArgs
+    {
+    }
 }

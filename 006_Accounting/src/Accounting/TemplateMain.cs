@@ -8,4 +8,8 @@ namespace Accounting
     /// in the host.
     /// </summary>
     public delegate void StatusBarInfEventHandler(object sender, StatusBarInfEventArgs arg);
+
+    public class StatusBarInfEventArgs : System.EventArgs
+    {
+    }
 }
