@@ -1,0 +1,60 @@
+using System.Data.SqlClient;
+using System.IO;
+using System.Windows.Forms;
+using evveVio.Base;
+using evveVio.Database;
+using ZalmeDor.IServices;
+using ZalmeDor.Services;
+using Xunit;
+
+namespace melnoTro.Tests
+{
+    /// <summary>
+    /// Starts the tests the way Program.Main starts the program, on a database of the tests' own
+    /// (Database.xml beside the tests names "melnoTroTest"): it is dropped, created again through
+    /// CCreateORUpdateDatabase and opened through ISqlConnectionService.
+    /// </summary>
+    public class DatabaseFixture
+    {
+        public CXML Xml;
+
+        public DatabaseFixture()
+        {
+            CGetAndSetXML getAndSetXML = new CGetAndSetXML();
+            Xml = getAndSetXML.GetFromXML();
+            if (Xml.Database != "melnoTroTest")
+            {
+                Xml.Database = "melnoTroTest";
+                getAndSetXML.SetToXML(Xml);
+            }
+            using (SqlConnection master = new SqlConnection(string.Format("data source={0};initial catalog=master;User ID={1};Password={2}", Xml.Server, Xml.UserID, Xml.Password)))
+            {
+                master.Open();
+                try
+                {
+                    new SqlCommand("DROP DATABASE " + Xml.Database + Xml.WorkYear, master).ExecuteNonQuery();
+                }
+                catch (SqlException)
+                {
+                }
+            }
+            new CCreateORUpdateDatabase().CreateDataBase(Xml);
+            ((ISqlConnectionService)jalsaLio.Services.GetService(typeof(ISqlConnectionService))).Open();
+            ((ILanguageService)jalsaLio.Services.GetService(typeof(ILanguageService))).Load(Xml.DefaultJazik);
+        }
+
+        public static string NewFolder(string name)
+        {
+            string path = Path.Combine(Application.StartupPath, "out", name) + Path.DirectorySeparatorChar;
+            if (Directory.Exists(path))
+                Directory.Delete(path, true);
+            Directory.CreateDirectory(path);
+            return path;
+        }
+    }
+
+    [CollectionDefinition("Database")]
+    public class DatabaseCollection : ICollectionFixture<DatabaseFixture>
+    {
+    }
+}

@@ -1,0 +1,48 @@
+using System.Windows.Forms;
+using evveVio.Base;
+using ZalmeDor.IServices;
+using ZalmeDor.IServices.MultiLang;
+using ZalmeDor.LicenseManager;
+using ZalmeDor.Services;
+using Xunit;
+
+namespace melnoTro.Tests
+{
+    [Collection("Database")]
+    public class HostTests
+    {
+        [Fact]
+        public void MainMenuHoldsEveryCommandUnderItsProgramWithItsCaption()
+        {
+            IMenuService menuService = (IMenuService)jalsaLio.Services.GetService(typeof(IMenuService));
+            MenuStrip menuStrip = new MenuStrip();
+            menuService.BuildMenu(menuStrip, "mk");
+
+            Assert.NotEmpty(menuService.MenuCommandsTable);
+            foreach (IMenuCommand command in menuService.MenuCommandsTable.Values)
+            {
+                ToolStripMenuItem item = (ToolStripMenuItem)menuStrip.Items.Find(command.ID, true)[0];
+                Assert.Equal(Lang.GetString(command.STR_ID), item.Text);
+                Assert.NotEqual(command.STR_ID, item.Text);
+                Assert.Equal(command.ID.Substring(0, 4), ((ToolStripMenuItem)item.OwnerItem).Tag);
+                Assert.NotEqual(command.ID.Substring(0, 4), item.OwnerItem.Text);
+            }
+        }
+
+        [Fact]
+        public void StringTableAnswersKeyAndGivesMissingKeyBack()
+        {
+            Assert.Equal("Внимание", Lang.GetString("messWarning"));
+            Assert.Equal("NemaTakovKluch", Lang.GetString("NemaTakovKluch"));
+            ILanguageManager languageManager = (ILanguageManager)jalsaLio.Services.GetService(typeof(ILanguageManager));
+            Assert.Equal("mk", ((Language)languageManager.Languages[0]).Name);
+        }
+
+        [Fact]
+        public void LicenceIsRefused()
+        {
+            Assert.False(LicenseCheker.isLicense());
+            Assert.False(LicenseCheker.isLicenseEx());
+        }
+    }
+}
