@@ -32,7 +32,6 @@ namespace evveVio.Fiskalizacija
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSluzbenoVadenjeNaPari));
             this.lblIzvestaj = new System.Windows.Forms.Label();
             this.txtNuliranje = new Accounting.txtNumericControl();
             this.groupBoxNuliranje = new System.Windows.Forms.GroupBox();
@@ -119,7 +118,6 @@ namespace evveVio.Fiskalizacija
             this.Controls.Add(this.btnNuliraj);
             this.Controls.Add(this.groupBoxNuliranje);
             this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(528, 103);
             this.MinimizeBox = false;

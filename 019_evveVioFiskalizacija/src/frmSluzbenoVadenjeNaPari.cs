@@ -27,7 +27,7 @@ namespace evveVio.Fiskalizacija
             switch (e.KeyChar)
             {
                 case (char)Keys.Enter:
-                    decimal iznos = Convert.ToDecimal(this.txtNuliranje.Text);
+                    decimal iznos = this.txtNuliranje.NumericValue;
                     // A zero amount prints nothing and leaves the dialog open. Negative amounts
                     // still go through, since the field allows them.
                     if (iznos != 0)
@@ -74,7 +74,7 @@ namespace evveVio.Fiskalizacija
 
         private void btnNuliraj_Click(object sender, EventArgs e)
         {
-            decimal iznos = Convert.ToDecimal(this.txtNuliranje.Text);
+            decimal iznos = this.txtNuliranje.NumericValue;
             // Same zero check as the Enter key, so the button and keyboard behave alike.
             if (iznos != 0)
             {
