@@ -19,14 +19,20 @@ namespace melnoTro.Tests
             menuService.BuildMenu(menuStrip, "mk");
 
             Assert.NotEmpty(menuService.MenuCommandsTable);
-            foreach (IMenuCommand command in menuService.MenuCommandsTable.Values)
+            int items = 0;
+            foreach (ToolStripMenuItem group in menuStrip.Items)
             {
-                ToolStripMenuItem item = (ToolStripMenuItem)menuStrip.Items.Find(command.ID, true)[0];
-                Assert.Equal(Lang.GetString(command.STR_ID), item.Text);
-                Assert.NotEqual(command.STR_ID, item.Text);
-                Assert.Equal(command.ID.Substring(0, 4), ((ToolStripMenuItem)item.OwnerItem).Tag);
-                Assert.NotEqual(command.ID.Substring(0, 4), item.OwnerItem.Text);
+                Assert.NotEqual(group.Tag, group.Text);
+                foreach (ToolStripMenuItem item in group.DropDownItems)
+                {
+                    IMenuCommand command = (IMenuCommand)menuService.MenuCommandsTable[item.Name];
+                    Assert.Equal(group.Tag, command.ID.Substring(0, 4));
+                    Assert.Equal(Lang.GetString(command.STR_ID), item.Text);
+                    Assert.NotEqual(command.STR_ID, item.Text);
+                    items++;
+                }
             }
+            Assert.Equal(menuService.MenuCommandsTable.Count, items);
         }
 
         [Fact]

@@ -349,7 +349,6 @@ namespace evveVio.IzlezniFakturi.KreiranjeExcel
 			this.Controls.Add(this.btnKreiraj);
 			this.Controls.Add(this.groupBoxNuliranje);
 			this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
-			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;
 			this.MaximumSize = new System.Drawing.Size(528, 103);
 			this.MinimizeBox = false;
