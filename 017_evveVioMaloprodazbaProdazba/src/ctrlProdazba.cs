@@ -14,8 +14,6 @@ using MultiLang = ZalmeDor.IServices.MultiLang;
 using Accounting;
 using evveVio.Common;
 using evveVio.Controls;
-using pr01p09.ObjectZiroSmetki;
-using pr07p01.ObjectIzleznaFaktura;
 
 namespace evveVio.Maloprodazba.Prodazba
 {
@@ -1071,7 +1069,6 @@ namespace evveVio.Maloprodazba.Prodazba
 			// 
 			// dropBtnProizvod
 			// 
-			this.dropBtnProizvod.Image = ((System.Drawing.Image)(resources.GetObject("dropBtnProizvod.Image")));
 			this.dropBtnProizvod.ImageIndex = 0;
 			this.dropBtnProizvod.ImageList = this.imageListIcons;
 			this.dropBtnProizvod.ImageSize = new System.Drawing.Size(16, 16);
@@ -1345,14 +1342,17 @@ namespace evveVio.Maloprodazba.Prodazba
 			// 
 			// imageListIcons
 			// 
-			this.imageListIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListIcons.ImageStream")));
+			// The .resx with the icons is missing: blank placeholders keep the image indexes valid.
+			this.imageListIcons.Images.Add(new System.Drawing.Bitmap(16, 16));
+			this.imageListIcons.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageListIcons.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageListIcons.Images.SetKeyName(0, "Search 16x16x256.ico");
 			this.imageListIcons.Images.SetKeyName(1, "Search 16x16x256.ico");
 			// 
 			// imageListBtnZnak
 			// 
-			this.imageListBtnZnak.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListBtnZnak.ImageStream")));
+			this.imageListBtnZnak.Images.Add(new System.Drawing.Bitmap(16, 16));
+			this.imageListBtnZnak.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageListBtnZnak.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageListBtnZnak.Images.SetKeyName(0, "oX_ plus.ico");
 			this.imageListBtnZnak.Images.SetKeyName(1, "oX_ minus.ico");

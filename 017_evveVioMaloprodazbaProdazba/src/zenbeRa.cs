@@ -4,10 +4,6 @@ using System.Drawing;
 
 using evveVio.Base;
 using evveVio.Maloprodazba.Prodazba;
-using evveVio.Maloprodazba.Prodazba.Printing;
-using evveVio.Maloprodazba.Prodazba.help;
-using evveVio.Maloprodazba.Proizvodi;
-using evveVio.Drugo;
 
 namespace evveVio.Maloprodazba.Prodazba
 {
