@@ -163,7 +163,6 @@ namespace evveVio.IzlezniFakturi
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmDomasnaIzbor));
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.lstViewAllJazici = new System.Windows.Forms.ListView();
 			this.columnOznaka = new System.Windows.Forms.ColumnHeader();
@@ -241,7 +240,6 @@ namespace evveVio.IzlezniFakturi
 			this.ClientSize = new System.Drawing.Size(302, 146);
 			this.Controls.Add(this.panel1);
 			this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
-			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;
 			this.MaximumSize = new System.Drawing.Size(310, 180);
 			this.MinimizeBox = false;

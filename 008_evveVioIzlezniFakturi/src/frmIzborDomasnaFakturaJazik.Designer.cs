@@ -17,7 +17,6 @@ namespace evveVio.IzlezniFakturi
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmIzborDomasnaFakturaJazik));
             this.grpBoxIzbor = new System.Windows.Forms.GroupBox();
             this.txtJazik = new Accounting.txtControl();
             this.btnIzlez = new System.Windows.Forms.Button();
@@ -1494,7 +1493,6 @@ namespace evveVio.IzlezniFakturi
             this.ClientSize = new System.Drawing.Size(942, 681);
             this.Controls.Add(this.grpBoxIzbor);
             this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(950, 715);
             this.MinimizeBox = false;

@@ -17,7 +17,6 @@ namespace Accounting.Izvoz
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmIzborFakturaJazik));
             this.grpBoxIzbor = new System.Windows.Forms.GroupBox();
             this.txtJazik = new Accounting.txtControl();
             this.btnIzlez = new System.Windows.Forms.Button();
@@ -1117,7 +1116,6 @@ namespace Accounting.Izvoz
             this.ClientSize = new System.Drawing.Size(742, 586);
             this.Controls.Add(this.grpBoxIzbor);
             this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(750, 620);
             this.MinimizeBox = false;

@@ -535,20 +535,59 @@ namespace Accounting
             }
         }
 
+        /// <summary>
+        /// Se pecati (ili pregleduva) otvorenata snimena faktura; novata, nesnimena, ne.
+        /// </summary>
         private void btnPecati_Click(object sender, EventArgs e)
         {
+            if (m_IzleznaFaktura.DocumentID == 0)
+                return;
+            try
+            {
+                new CPrintORPreviewFaktura(m_IzleznaFaktura).PrintORPreviewTipFaktura(true);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "melnoTro....", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnPregled_Click(object sender, EventArgs e)
         {
+            if (m_IzleznaFaktura.DocumentID == 0)
+                return;
+            try
+            {
+                new CPrintORPreviewFaktura(m_IzleznaFaktura).PrintORPreviewTipFaktura(false);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "melnoTro....", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnDomasnaJazik_Click(object sender, EventArgs e)
         {
+            try
+            {
+                new frmIzborDomasnaFakturaJazik().ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "melnoTro....", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnIzvoznaJazik_Click(object sender, EventArgs e)
         {
+            try
+            {
+                new Izvoz.frmIzborFakturaJazik().ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "melnoTro....", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnIzlez_Click(object sender, EventArgs e)

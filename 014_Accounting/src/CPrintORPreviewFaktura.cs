@@ -4,14 +4,13 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Globalization;
 
-using evveVio.ObjectIzleznaFaktura;
+// Mended: "using evveVio.ObjectIzleznaFaktura;" and "using evveVio.Base.Help;" named namespaces
+// that hold nothing (old project names), so they were dropped.
 using evveVio.Common;
 using evveVio.Base;
 using evveVio.IzlezniFakturi;
 using Accounting.Izvoz;
 using evveVio.ObjectDomasnaJazik;
-
-using evveVio.Base.Help;
 
 using ZalmeDor.Services;
 using ZalmeDor.IServices;

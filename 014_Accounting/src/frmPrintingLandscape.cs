@@ -11,6 +11,9 @@ namespace Accounting
     using System.Text;
     using System.Windows.Forms;
 
+    /// <summary>
+    /// Report form for domestic invoices in A4 landscape.
+    /// </summary>
     public class frmPrintingLandscape : Form
     {
         private dsStavki dsStav;
@@ -410,7 +413,6 @@ namespace Accounting
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(frmPrintingLandscape));
             this.pageSetupDialog1 = new System.Windows.Forms.PageSetupDialog();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.printDialog1 = new System.Windows.Forms.PrintDialog();
@@ -428,7 +430,6 @@ namespace Accounting
             this.printPreviewDialog1.ClientSize = new Size(400, 300);
             this.printPreviewDialog1.Document = this.printDocument1;
             this.printPreviewDialog1.Enabled = true;
-            this.printPreviewDialog1.Icon = (Icon) manager.GetObject("printPreviewDialog1.Icon");
             this.printPreviewDialog1.Name = "printPreviewDialog1";
             this.printPreviewDialog1.Visible = false;
             this.printProgress.Dock = DockStyle.Bottom;
