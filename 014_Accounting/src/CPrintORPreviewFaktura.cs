@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Globalization;
 
-// Mended: "using evveVio.ObjectIzleznaFaktura;" and "using evveVio.Base.Help;" named namespaces
-// that hold nothing (old project names), so they were dropped.
 using evveVio.Common;
 using evveVio.Base;
 using evveVio.IzlezniFakturi;
