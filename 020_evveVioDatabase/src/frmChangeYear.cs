@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using evveVio.Base;
 using ZalmeDor.IServices.MultiLang;
@@ -79,8 +80,7 @@ namespace evveVio.Database
                 if (baza.Length > firma.Length && baza.StartsWith(firma, StringComparison.OrdinalIgnoreCase))
                 {
                     string godina = baza.Substring(firma.Length);
-                    int broj;
-                    if (int.TryParse(godina, out broj) && godina.Trim() == godina)
+                    if (godina.All(char.IsDigit))
                     {
                         lstGodini.Items.Add(godina);
                         if (godina == m_xml.WorkYear.Trim())
