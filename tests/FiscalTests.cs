@@ -36,6 +36,27 @@ namespace melnoTro.Tests
         }
 
         [Fact]
+        public void CommandsBackToBackUnderTheSeededRelativePathLeaveOneFileEach()
+        {
+            string folder = DatabaseFixture.NewFolder("fiscRelativna");
+            Directory.CreateDirectory(Path.Combine(folder, "Fiscal"));
+            string tekovna = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(folder);
+            try
+            {
+                CFiskalnaKomanda komanda = new CFiskalnaKomanda("DAVID", "Fiscal\\");
+                // Several fall in one millisecond, so they share a name and need the "_N" suffix.
+                for (int broj = 0; broj < 10; broj++)
+                    komanda.Zapisi("IZVESTAJ;X");
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(tekovna);
+            }
+            Assert.Equal(10, Directory.GetFiles(Path.Combine(folder, "Fiscal")).Length);
+        }
+
+        [Fact]
         public void DateTimeCommandCarriesTheDateAndTime()
         {
             string folder = DatabaseFixture.NewFolder("fiscDatum");

@@ -22,7 +22,8 @@ namespace evveVio.Fiskalizacija
         public CFiskalnaKomanda(string fiscPrint, string fiscPath)
         {
             m_FiscPrint = fiscPrint;
-            m_FiscPath = fiscPath.Trim();
+            // The setting is written with "\"; under Mono the existence check needs the platform's separator.
+            m_FiscPath = fiscPath.Trim().Replace('\\', Path.DirectorySeparatorChar);
         }
 
         #region Formati
