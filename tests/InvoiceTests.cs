@@ -1,6 +1,9 @@
+using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using Accounting;
+using evveVio.Database;
 using evveVio.IzlezniFakturi;
 using Xunit;
 
@@ -164,6 +167,31 @@ namespace melnoTro.Tests
                 Assert.Single(Kontrola<ListView>(form, "lstViewUplati").Items);
                 Assert.Contains(111.53.ToString("N2"), Kontrola<Label>(form, "lblUplateno").Text);
             }
+        }
+
+        [Fact]
+        public void InvoiceWindowListsTheWholeWorkYearAndNumbersAPaymentAfterADeletionAnew()
+        {
+            CIzleznaFaktura faktura = Faktura();
+            int godina = Convert.ToInt32(new CGetAndSetXML().GetFromXML().WorkYear);
+            faktura.Datum = faktura.DatumNaDDO = new DateTime(godina, 12, 31);
+            Snimi(faktura);
+            using (frmIzleznaFaktura form = new frmIzleznaFaktura(true))
+            {
+                form.Show();
+                Kontrola<ListView>(form, "lstViewFakturi").Items.Cast<ListViewItem>().Single(item => item.Text == faktura.Broj).Selected = true;
+                Action plati = () =>
+                {
+                    Kontrola<txtNumericControl>(form, "txtUplataIznos").NumericValue = 10;
+                    Kontrola<Button>(form, "btnDodajUplata").PerformClick();
+                };
+                plati();
+                plati();
+                Kontrola<ListView>(form, "lstViewUplati").Items.Cast<ListViewItem>().Single(item => ((CUplataFakturi)item.Tag).Broj == 1).Selected = true;
+                Kontrola<Button>(form, "btnBrisiUplata").PerformClick();
+                plati();
+            }
+            Assert.Equal(new[] { 2, 3 }, new CDBUplataFakturi().ReturnAllUplatiFakturi(faktura.DocumentID).Cast<CUplataFakturi>().Select(uplata => uplata.Broj).OrderBy(broj => broj));
         }
     }
 }

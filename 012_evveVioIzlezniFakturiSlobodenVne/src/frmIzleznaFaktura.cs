@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using evveVio.Base;
 using evveVio.Common;
+using evveVio.Database;
 using evveVio.IzlezniFakturi;
 using ZalmeDor.IServices.MultiLang;
 using ZalmeDor.Services;
@@ -38,7 +39,10 @@ namespace Accounting
             ConfigStatus();
             PolniFirmi();
             PolniSifrarnici();
-            dtpOd.Value = new DateTime(DateTime.Today.Year, 1, 1);
+            // Edna baza za rabotna godina: listata ja pokazhuva celata godina od Database.xml.
+            int godina = Convert.ToInt32(new CGetAndSetXML().GetFromXML().WorkYear.Trim());
+            dtpOd.Value = new DateTime(godina, 1, 1);
+            dtpDo.Value = new DateTime(godina, 12, 31);
             PolniFakturi();
             NovaFaktura();
         }
@@ -469,7 +473,10 @@ namespace Accounting
                 CUplataFakturi uplata = new CUplataFakturi();
                 uplata.DokumentID = m_IzleznaFaktura.DocumentID;
                 uplata.TipDokument = "IF";
-                uplata.Broj = lstViewUplati.Items.Count + 1;
+                int broj = 0;
+                foreach (ListViewItem item in lstViewUplati.Items)
+                    broj = Math.Max(broj, ((CUplataFakturi)item.Tag).Broj);
+                uplata.Broj = broj + 1;
                 uplata.Datum = dtpUplata.Value.Date;
                 uplata.Iznos = (float)txtUplataIznos.NumericValue;
                 uplata.Opis = txtUplataOpis.Text.Trim();
