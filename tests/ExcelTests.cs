@@ -142,7 +142,19 @@ namespace melnoTro.Tests
             string kniga = Podesi("excelOtvori");
             File.WriteAllText(kniga, "#!/bin/sh\necho \"$0\" > \"$0.start\"\n");
             Process.Start("chmod", "+x " + kniga).WaitForExit();
-            new COpenExcel().OpenExcel();
+            // As seeded: a folder relative to the one the program starts in, ending in "\".
+            IConfigFunction config = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            Assert.True(config.SaveConfig(new CConfigObject { ImeID = "EXCELPATH", Vrednost = "excelOtvori\\" }));
+            string tekovna = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(Path.GetDirectoryName(kniga)));
+            try
+            {
+                new COpenExcel().OpenExcel();
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(tekovna);
+            }
             for (int i = 0; i < 50 && !File.Exists(kniga + ".start"); i++)
                 Thread.Sleep(100);
             Assert.Equal(kniga, File.ReadAllText(kniga + ".start").Trim());

@@ -82,7 +82,7 @@ namespace evveVio.IzlezniFakturi
             iConfigObject = iConfigFunction.GetConfig("EXCELPATH");
             if (iConfigObject.Vrednost != "")
             {
-                m_file = iConfigObject.Vrednost.Trim();
+                m_file = iConfigObject.Vrednost.Trim().Replace('\\', Path.DirectorySeparatorChar);
             }
         }
 

@@ -50,7 +50,7 @@ namespace evveVio.IzlezniFakturi
             // relative to the current directory.
             if (configObjectPath.Vrednost!=null) 
             {
-                this.m_ExcelPath = configObjectPath.Vrednost.Trim();
+                this.m_ExcelPath = configObjectPath.Vrednost.Trim().Replace('\\', Path.DirectorySeparatorChar);
             }
         }
 
