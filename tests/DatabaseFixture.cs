@@ -1,5 +1,7 @@
+using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using evveVio.Base;
 using evveVio.Database;
@@ -41,6 +43,36 @@ namespace melnoTro.Tests
             new CCreateORUpdateDatabase().CreateDataBase(Xml);
             ((ISqlConnectionService)jalsaLio.Services.GetService(typeof(ISqlConnectionService))).Open();
             ((ILanguageService)jalsaLio.Services.GetService(typeof(ILanguageService))).Load(Xml.DefaultJazik);
+        }
+
+        public static object Sql(string text)
+        {
+            return new SqlCommand(text, evveVio.SQLConnection.CSQLConnection.Connection).ExecuteScalar();
+        }
+
+        /// <summary>
+        /// Runs the code and closes each message box it shows; gives how many it showed. While a
+        /// message box is open, pokaziPoraka runs first.
+        /// </summary>
+        public static int ZatvoriPoraki(Action akcija, Action pokaziPoraka = null)
+        {
+            int poraki = 0;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    if (pokaziPoraka != null && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))
+                        pokaziPoraka();
+                    foreach (Form poraka in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        poraki++;
+                        poraka.Close();
+                    }
+                };
+                timer.Start();
+                akcija();
+            }
+            return poraki;
         }
 
         public static string NewFolder(string name)

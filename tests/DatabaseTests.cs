@@ -72,6 +72,17 @@ namespace melnoTro.Tests
             dbFakturaJazik.InsertFakturaJazik(jazici);
             dbFakturaJazik.InsertFakturaJazik(jazici);
             Assert.Equal(1, Broj("SELECT count(*) FROM tblFakturaJazik WHERE FakturaJazikOznaka = @Oznaka", "IT"));
+
+            // An insert that fails is rolled back and leaves the connection free.
+            DatabaseFixture.Sql("ALTER TABLE tblFakturaJazik RENAME TO tblJazikNedostapen");
+            try
+            {
+                Assert.Equal(1, DatabaseFixture.ZatvoriPoraki(() => dbFakturaJazik.InsertFakturaJazik(jazici)));
+            }
+            finally
+            {
+                DatabaseFixture.Sql("ALTER TABLE tblJazikNedostapen RENAME TO tblFakturaJazik");
+            }
         }
     }
 }

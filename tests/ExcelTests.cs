@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
@@ -135,6 +136,17 @@ namespace melnoTro.Tests
         }
 
         [Fact]
+        public void ARowWithOnlyADateIsPassedOver()
+        {
+            CIzleznaFakturaExcel excel = Izvezi(Podesi("excelBeleska"), 721);
+            Worksheet sheet = excel.CahngeActivSheet("General");
+            sheet.get_Range("B8", "B8").Value2 = "02.03.2026";
+            excel.AddFakturaToExcel(new CIzleznaFaktura { DocumentID = 723 });
+            Assert.Equal(9, excel.FindNextFreeRow());
+            excel.Stop();
+        }
+
+        [Fact]
         public void OpenExcelStartsTheYearsWorkbookFromExcelPath()
         {
             // The workbook stands in for the program Windows would open it with: a script that
@@ -150,14 +162,18 @@ namespace melnoTro.Tests
             try
             {
                 new COpenExcel().OpenExcel();
+                for (int i = 0; i < 50 && !File.Exists(kniga + ".start"); i++)
+                    Thread.Sleep(100);
+                Assert.Equal(kniga, File.ReadAllText(kniga + ".start").Trim());
+
+                // A workbook that cannot be started reaches the caller's error box.
+                Process.Start("chmod", "-x " + kniga).WaitForExit();
+                Assert.Throws<Win32Exception>(() => new COpenExcel().OpenExcel());
             }
             finally
             {
                 Directory.SetCurrentDirectory(tekovna);
             }
-            for (int i = 0; i < 50 && !File.Exists(kniga + ".start"); i++)
-                Thread.Sleep(100);
-            Assert.Equal(kniga, File.ReadAllText(kniga + ".start").Trim());
         }
     }
 }

@@ -58,6 +58,25 @@ namespace melnoTro.Tests
         }
 
         [Fact]
+        public void FindingTheDatabasesPassesOnARefusedLogin()
+        {
+            CXML xml = m_Fixture.Xml;
+            CGetAndSetXML getAndSetXML = new CGetAndSetXML();
+            string lozinka = xml.Password;
+            xml.Password = lozinka + "-pogresna";
+            getAndSetXML.SetToXML(xml);
+            try
+            {
+                Assert.Throws<SqlException>(() => new CFindAllDatabases().FindDatabases());
+            }
+            finally
+            {
+                xml.Password = lozinka;
+                getAndSetXML.SetToXML(xml);
+            }
+        }
+
+        [Fact]
         public void ChangeYearListsOnlyTheCompanysYearsAndWritesTheChosenOne()
         {
             CXML xml = m_Fixture.Xml;

@@ -96,9 +96,102 @@ namespace melnoTro.Tests
             Assert.Equal(118, prva.ProdaznaCena);
             Assert.Equal(4, ((CStavka)stavki[1]).Kolicina);
 
+            CCollIzlezniFakturi fakturi = new CCollIzlezniFakturi();
+            ArrayList site = fakturi.InitializeFakturi();
+            Assert.True(fakturi.MoveNext());
+            Assert.Same(site[0], fakturi.Current);
+
             CIzleznaFaktura procitana = new CVratiIzleznaFaktura().VratiIzleznaFaktura(faktura.DocumentID);
             Assert.Equal(faktura.DDV, procitana.DDV, 2);
             Assert.Equal(faktura.Neto, procitana.Neto, 2);
+        }
+
+        [Fact]
+        public void AFailedSaveIsRolledBackAndTheNextSaveGoesThrough()
+        {
+            CIzleznaFaktura faktura = Faktura();
+            faktura.DocumentID = new CVratiArhivskiBroj().VratiArhivskiBroj() + 1;
+            faktura.Broj = faktura.DocumentID.ToString();
+            faktura.PresmetajJaFakturata("MKD");
+            // The lines' table is out of reach for one save, which fails after the header.
+            DatabaseFixture.Sql("ALTER TABLE tblIzleznaFakturaStavka RENAME TO tblStavkaNedostapna");
+            bool snimeno = true;
+            try
+            {
+                Assert.Equal(1, DatabaseFixture.ZatvoriPoraki(() => snimeno = faktura.Save()));
+            }
+            finally
+            {
+                DatabaseFixture.Sql("ALTER TABLE tblStavkaNedostapna RENAME TO tblIzleznaFakturaStavka");
+            }
+            Assert.False(snimeno);
+            Assert.Null(new CVratiIzleznaFaktura().VratiIzleznaFaktura(faktura.DocumentID));
+            Assert.True(faktura.Save());
+            Assert.True(faktura.IncrementArhiva());
+            Assert.Equal(2, new CCollIzlezniFakturi().FindStavkiSV(faktura.DocumentID).Count);
+        }
+
+        [Fact]
+        public void AnEmptyArchiveIsCountedWithoutAnError()
+        {
+            object broj = DatabaseFixture.Sql("SELECT ArhivskiBroj FROM tblArhiva");
+            DatabaseFixture.Sql("DELETE FROM tblArhiva");
+            try
+            {
+                bool uspeh = false;
+                Assert.Equal(0, DatabaseFixture.ZatvoriPoraki(() => uspeh = Faktura().IncrementArhiva()));
+                Assert.True(uspeh);
+            }
+            finally
+            {
+                DatabaseFixture.Sql("INSERT INTO tblArhiva (ArhivskiBroj) VALUES (N'" + broj + "')");
+            }
+        }
+
+        [Fact]
+        public void ResavingInAnotherWarehouseGivesTheStockBackWhereItWasTaken()
+        {
+            DatabaseFixture.Sql("INSERT INTO tblMagacin (MagacinSifra, MagacinIme) SELECT N'02', N'Втор' WHERE NOT EXISTS (SELECT * FROM tblMagacin WHERE MagacinSifra = N'02')");
+            int[] magacini = { 0, 0 };
+            string[] sifri = { "01", "02" };
+            for (int i = 0; i < 2; i++)
+            {
+                magacini[i] = Convert.ToInt32(DatabaseFixture.Sql("SELECT MagacinID FROM tblMagacin WHERE MagacinSifra = N'" + sifri[i] + "'"));
+                DatabaseFixture.Sql("DELETE FROM tblMagacinSintetika WHERE ProizvodSifra = 'LAGER1' AND MagacinID = " + magacini[i]);
+                DatabaseFixture.Sql("INSERT INTO tblMagacinSintetika (MagacinID, ProizvodSifra, Kolicina) VALUES (" + magacini[i] + ", 'LAGER1', 10)");
+            }
+            Func<int, double> lager = magacin => Convert.ToDouble(DatabaseFixture.Sql("SELECT Kolicina FROM tblMagacinSintetika WHERE ProizvodSifra = 'LAGER1' AND MagacinID = " + magacin));
+
+            CIzleznaFaktura faktura = new CIzleznaFaktura();
+            faktura.DocumentID = new CVratiArhivskiBroj().VratiArhivskiBroj() + 1;
+            faktura.Broj = faktura.DocumentID.ToString();
+            faktura.Stavki.Add(Stavka("LAGER1", "Стока", 2, 50, "А", 18, 0));
+            faktura.PresmetajJaFakturata("MKD");
+            for (int i = 0; i < 2; i++)
+            {
+                faktura.Magacin.MagacinID = magacini[i];
+                faktura.Magacin.MagacinSifra = sifri[i];
+                Assert.True(faktura.SaveFakturaMagacin());
+            }
+            Assert.True(faktura.IncrementArhiva());
+            Assert.Equal(10, lager(magacini[0]));
+            Assert.Equal(8, lager(magacini[1]));
+            Assert.Equal(magacini[1], Convert.ToInt32(DatabaseFixture.Sql("SELECT MagacinID FROM tblMagacinAnalitika WHERE DokumentID = " + faktura.DocumentID)));
+            Assert.Equal(1, Convert.ToInt32(DatabaseFixture.Sql("SELECT count(*) FROM tblMagacinAnalitika WHERE DokumentID = " + faktura.DocumentID)));
+
+            // A save that fails after the stock was given back is undone whole.
+            DatabaseFixture.Sql("ALTER TABLE tblIzleznaFaktura RENAME TO tblFakturaNedostapna");
+            bool snimeno = true;
+            try
+            {
+                DatabaseFixture.ZatvoriPoraki(() => snimeno = faktura.SaveFakturaMagacin());
+            }
+            finally
+            {
+                DatabaseFixture.Sql("ALTER TABLE tblFakturaNedostapna RENAME TO tblIzleznaFaktura");
+            }
+            Assert.False(snimeno);
+            Assert.Equal(8, lager(magacini[1]));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Accounting;
 using Accounting.Izvoz;
@@ -37,8 +38,10 @@ namespace melnoTro.Tests
             return stavka;
         }
 
-        [Fact]
-        public void PreviewOfSavedDomesticInvoiceHoldsItsLinesTotalsAndAmountInWords()
+        /// <summary>
+        /// The Macedonian label set for domestic invoices, and the print settings with the layout.
+        /// </summary>
+        private static void Podesi(string printTip)
         {
             CDFakturaJazik jazik = new CDFakturaJazik();
             jazik.JazikOznaka = "MK";
@@ -51,21 +54,35 @@ namespace melnoTro.Tests
             Assert.True(jazik.Save());
             Config("DOMASNA_FAKTURA_JAZIK", "MK");
             Config("DOMASNA_VALUTA", "ДЕН");
-            Config("PRINTTIPFAKTURA", "01");
+            Config("PRINTTIPFAKTURA", printTip);
             Config("PECATI_SO_BUKVI", "D");
             Config("IZBOR_PRINTER", "N");
+        }
 
+        /// <summary>
+        /// Saves a domestic invoice and reads it back, as the invoice window hands it to printing.
+        /// </summary>
+        private static CIzleznaFaktura Zacuvaj(int docID, float rabat, params CStavka[] stavki)
+        {
             CIzleznaFaktura faktura = new CIzleznaFaktura();
-            faktura.DocumentID = 9501;
-            faktura.Broj = "9501";
+            faktura.DocumentID = docID;
+            faktura.Broj = docID.ToString();
             faktura.Valuta = "ДЕН";
-            faktura.Stavki.Add(Stavka("P1", "Стол", 2, 590, "А", 18));
-            faktura.Stavki.Add(Stavka("P2", "Книга", 1, 105, "Б", 5));
+            faktura.RabatProcent = rabat;
+            faktura.Stavki.AddRange(stavki);
             faktura.PresmetajJaFakturata("ДЕН");
             Assert.True(faktura.Save());
             CVratiIzleznaFaktura vrati = new CVratiIzleznaFaktura();
-            CIzleznaFaktura zacuvana = vrati.VratiIzleznaFaktura(9501);
-            zacuvana.Stavki = vrati.VratiStavkiVoFaktura(9501);
+            CIzleznaFaktura zacuvana = vrati.VratiIzleznaFaktura(docID);
+            zacuvana.Stavki = vrati.VratiStavkiVoFaktura(docID);
+            return zacuvana;
+        }
+
+        [Fact]
+        public void PreviewOfSavedDomesticInvoiceHoldsItsLinesTotalsAndAmountInWords()
+        {
+            Podesi("01");
+            CIzleznaFaktura zacuvana = Zacuvaj(9501, 0, Stavka("P1", "Стол", 2, 590, "А", 18), Stavka("P2", "Книга", 1, 105, "Б", 5));
 
             try
             {
@@ -91,6 +108,31 @@ namespace melnoTro.Tests
             Assert.Equal("Вкупно ДЕН", ds.dtblDomFaktJazik.Rows[0]["JazikTotal"]);
             Assert.Equal(ds.Tables.Cast<DataTable>().Where(t => t != ds.Stavki).Sum(t => t.Rows.Count), ds.Stavki.Rows.Count);
             Assert.Contains(ds.Stavki.Rows.Cast<DataRow>(), r => r["Vkupno"] as string == "1.285,00");
+        }
+
+        [Fact]
+        public void LandscapeRowAmountsCarryTheInvoiceRebateAsTheirVatDoes()
+        {
+            Podesi("02");
+            CIzleznaFaktura zacuvana = Zacuvaj(9502, 10, Stavka("P1", "Стол", 2, 590, "А", 18));
+
+            // The printer the settings name is not installed: the form warns and closes, and its
+            // rows are read while the warning is open.
+            string pecatac = ((IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction))).GetConfig("DEFAULT_PRINTER").Vrednost;
+            Config("DEFAULT_PRINTER", "NEMA-PECATAC");
+            dsStavki ds = null;
+            try
+            {
+                Assert.Equal(1, DatabaseFixture.ZatvoriPoraki(() => new CPrintORPreviewFaktura(zacuvana).PrintORPreviewTipFaktura(true),
+                    () => ds = ds ?? (dsStavki)typeof(frmPrintingLandscape).GetField("dsStav", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Application.OpenForms.OfType<frmPrintingLandscape>().Single())));
+            }
+            finally
+            {
+                Config("DEFAULT_PRINTER", pecatac);
+            }
+            DataRow red = ds.dtblStavkiPoTipFaktura.Rows.Cast<DataRow>().Single();
+            Assert.Equal("1.062,00", red["Iznos"]);
+            Assert.Equal("81,00", red["DDV"]);
         }
 
         [Theory]

@@ -139,5 +139,28 @@ namespace melnoTro.Tests
             Assert.Contains("      Vkupen iznos:        47.50", smetka);
             Assert.Contains("Vi blagodarime", smetka);
         }
+
+        [Fact]
+        public void LinePrinterReceiptWithoutTheCompanysRecordPrintsAfterAFailedOne()
+        {
+            Sql("DELETE FROM tblKorisnik");
+            Sql("DELETE FROM tblZiroSmetka");
+            string port = DatabaseFixture.NewFolder("retailBezKorisnik") + "LPT1";
+            ctrlVkupnaSuma vkupnaSuma = new ctrlVkupnaSuma(port, "DAVID");
+            vkupnaSuma.LinePrinterPort = port;
+            vkupnaSuma.DodeliStavki(Stavki());
+            // An account with an empty number stops the receipt half-way.
+            Sql("INSERT INTO tblZiroSmetka (ZiroSmetka, TipSmetka) VALUES ('', 1)");
+            try
+            {
+                Assert.Throws<TargetInvocationException>(() => Povikaj(vkupnaSuma, "PecatiSmetka"));
+            }
+            finally
+            {
+                Sql("DELETE FROM tblZiroSmetka");
+            }
+            Povikaj(vkupnaSuma, "PecatiSmetka");
+            Assert.Equal(new[] { "", " - ", "Tel: " }, File.ReadAllLines(port).Take(3));
+        }
     }
 }

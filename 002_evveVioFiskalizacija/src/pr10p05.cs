@@ -40,6 +40,7 @@ namespace evveVio.Fiskalizacija
             {
                 frmDetalenDate frmDetalenDate = new frmDetalenDate();
                 frmDetalenDate.ShowDialog();
+                frmDetalenDate.Dispose();
 
             }
             catch (Exception ex)

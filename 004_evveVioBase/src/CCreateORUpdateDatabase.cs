@@ -32,6 +32,7 @@ namespace evveVio.Base
                 proc.StartInfo.Arguments = "/quiet /new /" + servName + " /" + dbName;
                 proc.Start();
                 proc.WaitForExit();
+                proc.Dispose();
 
                 // The tool's exit code is not read. IsCreate is false only when launching or
                 // waiting throws, for example when the executable is missing or Database is null.
@@ -65,6 +66,7 @@ namespace evveVio.Base
             proc.StartInfo.Arguments = "/quiet /syn /" + servName + " /" + dbName;
             proc.Start();
             proc.WaitForExit();
+            proc.Dispose();
         }
 
         public bool IsCreate

@@ -27,6 +27,10 @@ namespace evveVio.Base
             {
                 return null;
             }
+            finally
+            {
+                reg.Close();
+            }
 
         }
 

@@ -12,7 +12,7 @@ namespace evveVio.PocetenLager
     public class CCollPocLager : IEnumerator , IEnumerable
     {
         private ArrayList m_ALLPocLager;
-        private int m_nALLPocLager;
+        private int m_nALLPocLager = -1;
         private CDBCollPocetenLager cdbCollPocLager;
         public CCollPocLager()
         {
@@ -103,17 +103,18 @@ namespace evveVio.PocetenLager
         }
         public void Reset()
         {
+            m_nALLPocLager = -1;
         }
         public Object Current
         {
             get
             {
-                return null;
+                return m_ALLPocLager[m_nALLPocLager];
             }
         }
         /// <summary>
-        /// Starts at index 0 and returns false for index Count - 1, so with one element the answer
-        /// is false at once. Current always returns null.
+        /// Starts before the first element, so with one element the first call moves onto it and
+        /// the second returns false.
         /// </summary>
         public bool MoveNext()
         {

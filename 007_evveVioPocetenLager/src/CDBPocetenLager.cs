@@ -17,15 +17,19 @@ namespace evveVio.PocetenLager
         }
         /// <summary>
         /// Upsert keyed on (MagacinID, ProizvodSifra): it updates the row if one exists, otherwise
-        /// it inserts one. Returns false only when an exception reached the outer catch.
+        /// it inserts one, in one transaction. Returns false when the save or its commit failed.
         /// </summary>
         public bool SaveLager(CPocetenLager Lager)
         {           
             bool saveLager=true;
+            SqlTransaction myTransaction = null;
             try
             {
                 SqlCommand cmdSql = new SqlCommand();
                 cmdSql.Connection = CSQLConnection.m_conn;
+                // Transaction: the lookup and the write below run inside it.
+                myTransaction = evveVio.SQLConnection.CSQLConnection.m_conn.BeginTransaction();
+                cmdSql.Transaction = myTransaction;
                 cmdSql.CommandText = "SELECT * FROM tblMagacinSintetika WHERE MagacinID = @MagacinID AND ProizvodSifra = @ProizvodSifra ";
                 cmdSql.Parameters.Add("@MagacinID", SqlDbType.Int).Value = Lager.MagacinID;
                 // A null code is sent as an empty string, so it looks up or creates the row with
@@ -83,11 +87,6 @@ namespace evveVio.PocetenLager
                     cmdSql.Parameters.Add("@MaloprodaznaCena", SqlDbType.Float).Value = Lager.MaloprodaznaCena;
                     cmdSql.ExecuteNonQuery();
                 }
-                // Transaction
-                SqlTransaction myTransaction;
-                myTransaction = evveVio.SQLConnection.CSQLConnection.m_conn.BeginTransaction();
-                cmdSql.Transaction = myTransaction;
-               
                 try
                 {
                     myTransaction.Commit();
@@ -98,12 +97,16 @@ namespace evveVio.PocetenLager
                     // returns false.
                     myTransaction.Rollback();
                     MessageBox.Show(ex.Message.ToString());
+                    saveLager = false;
                 }
                 myTransaction = null;
                 // End Transaction
             }
             catch (Exception ex)
             {
+                // A transaction still pending is undone, so nothing of a failed save stays.
+                if (myTransaction != null && myTransaction.Connection != null)
+                    myTransaction.Rollback();
                 MessageBox.Show(ex.Message.ToString());
                 saveLager = false;
             }

@@ -1220,7 +1220,7 @@ namespace evveVio.IzlezniFakturi
                                     GetService(typeof(ILanguageService));
 
                     // A new confirmation dialog and subscription are created on each Escape with
-                    // an empty combo.
+                    // an empty combo, and disposed once it closes.
                     m_frmIzlez = new frmIzlez(stringTable.GetString("STR_IZLEZ"), stringTable.GetString("STR_IZLEZ"));
                     m_frmIzlez.IzlezOdFaktura += new IzlezOdFakturaEventHandler(this.m_frmIzlez_IzlezOdFaktura);
                     Point p = this.grpBoxProizvodi.Location;
@@ -1230,6 +1230,7 @@ namespace evveVio.IzlezniFakturi
                     Point pp = new Point(p.X + 361, grpBoxProizvodi.Location.Y + 100);
                     m_frmIzlez.Location = this.PointToScreen(pp);
                     m_frmIzlez.ShowDialog();
+                    m_frmIzlez.Dispose();
                     // DaNe is written only by m_frmIzlez_IzlezOdFaktura. ShowDialog blocks, so the
                     // answer raised inside the dialog is already in DaNe when this line runs. If
                     // the event never fires, DaNe keeps whatever it last held, which is false on

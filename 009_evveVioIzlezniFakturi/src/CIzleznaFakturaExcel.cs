@@ -60,10 +60,10 @@ namespace evveVio.IzlezniFakturi
             if (m_IsLicenced)
             {
                 // The workbook for a new year is created by copying the FAK.xls template from the
-                // program folder, and only when licensed.
-                if (!File.Exists(config.Trim() + "FAK" + GetWorkYear() + ".xls"))
+                // program folder to the workbook path above, and only when licensed.
+                if (!File.Exists(m_BaseExcelDocument))
                 {
-                    File.Copy(fileToOpen + ".xls", config.Trim() + "FAK" + GetWorkYear() + ".xls");
+                    File.Copy(fileToOpen + ".xls", m_BaseExcelDocument);
                 }
             }
 
@@ -201,10 +201,9 @@ namespace evveVio.IzlezniFakturi
             bool postoi = false;
             ExcelCell cell = new ExcelCell(row, 1);
             iRange = sheet.get_Range(cell.Cell, cell.Cell);
-            // Value2 must be non-null here. FindNextFreeRow only calls this after FreeRow returned
-            // false, but a row with only column 2 or 3 filled would still reach this line with an
-            // empty column 1.
-            if (iRange.Value2.ToString().Trim() == m_izleznaFaktura.DocumentID.ToString().Trim())
+            // FindNextFreeRow only calls this after FreeRow returned false, but a row with only
+            // column 2 or 3 filled still reaches this line with an empty column 1.
+            if (iRange.Value2 != null && iRange.Value2.ToString().Trim() == m_izleznaFaktura.DocumentID.ToString().Trim())
             {
                 postoi = true;
             }

@@ -832,6 +832,7 @@ namespace Accounting.Izvoz
                         _Point = new Point(this.grpBoxProizvodi.Location.X + 361, grpBoxProizvodi.Location.Y + 100);
                         m_frmIzlez.Location = this.PointToScreen(_Point);
                         m_frmIzlez.ShowDialog();
+                        m_frmIzlez.Dispose();
                         if (DaNe == true)
                             this.Close();
                     }

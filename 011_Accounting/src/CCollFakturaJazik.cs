@@ -10,7 +10,7 @@ namespace Accounting
   public class CCollFakturaJazik : System.IDisposable, IEnumerator, IEnumerable
   {
     private ArrayList m_ALLJazici;
-    private int m_nALLJazici;
+    private int m_nALLJazici = -1;
     private CDBCollFakturaJazik cdbcollJazik;
     
     public CCollFakturaJazik()
@@ -66,18 +66,17 @@ namespace Accounting
 
     public void Reset()
     {
-
+      m_nALLJazici = -1;
     }
 
     /// <summary>
-    /// Always null, and Reset does nothing, so IEnumerator on this class is not usable; foreach
-    /// uses the list enumerator instead.
+    /// The item MoveNext moved onto; foreach uses the list enumerator instead.
     /// </summary>
     public object Current
     {
       get
       {
-        return null;
+        return m_ALLJazici[m_nALLJazici];
       }
     }
 
@@ -85,8 +84,7 @@ namespace Accounting
     {
       bool bPomegjajaDvizenje = true;
 
-      // The index starts at 0 and MoveNext stops one before the last index, so it never moves onto
-      // the final item.
+      // The index starts before the first item, so the first call moves onto it.
       if (m_nALLJazici < m_ALLJazici.Count - 1)
       {
         m_nALLJazici++;

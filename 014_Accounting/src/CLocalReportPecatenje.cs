@@ -64,7 +64,8 @@ namespace Accounting
             {
                 Stream strana = strani[tekovnaStrana];
                 strana.Position = 0;
-                e.Graphics.DrawImage(new Metafile(strana), e.PageBounds);
+                using (Metafile slika = new Metafile(strana))
+                    e.Graphics.DrawImage(slika, e.PageBounds);
                 tekovnaStrana++;
                 e.HasMorePages = tekovnaStrana < strani.Count;
             };

@@ -406,6 +406,7 @@ namespace Accounting
                 frmSelecPrinter.FillCombBoxPrinters(m_defaultPrinter);
 
                 frmSelecPrinter.ShowDialog();
+                frmSelecPrinter.Dispose();
 
                 // Marks that the dialog was shown, so printing then depends on the choice the user
                 // made.
@@ -510,6 +511,7 @@ namespace Accounting
                 frmDomasnaIzbor frmIzbor = new frmDomasnaIzbor();
                 frmIzbor.SelectOneOfAllJazici +=new evveVio.IzlezniFakturi.SelectFromAllJaziciEventHandler(frmIzbor_SelectOneOfAllJazici);
                 frmIzbor.ShowDialog();
+                frmIzbor.Dispose();
             }
 
             // No language selected, so nothing is shown or printed.
@@ -878,6 +880,7 @@ namespace Accounting
                 frmDomasnaIzbor frmIzbor = new frmDomasnaIzbor();
                 frmIzbor.SelectOneOfAllJazici +=new evveVio.IzlezniFakturi.SelectFromAllJaziciEventHandler(frmIzbor_SelectOneOfAllJazici);
                 frmIzbor.ShowDialog();
+                frmIzbor.Dispose();
             }
 
             if (m_DomasnaJazik == "")
@@ -1336,6 +1339,7 @@ namespace Accounting
                 frmDomasnaIzbor frmIzbor = new frmDomasnaIzbor();
                 frmIzbor.SelectOneOfAllJazici +=new evveVio.IzlezniFakturi.SelectFromAllJaziciEventHandler(frmIzbor_SelectOneOfAllJazici);
                 frmIzbor.ShowDialog();
+                frmIzbor.Dispose();
             }
 
             if (m_DomasnaJazik == "")
@@ -1700,9 +1704,7 @@ namespace Accounting
                     string proCena = stavka.ProdaznaCena.ToString("N", nfi);
                     string proCenaBezDDV = stavka.ProdaznaCenaBezDDV.ToString("N", nfi);
                     string ddv = (stavka.PresmetanDDV * (1 - m_izleznaFaktura.RabatProcent / 100)).ToString("N", nfi);
-                    // In the landscape layout the row amount is not scaled by the invoice rebate,
-                    // although the row VAT still is.
-                    string iznos = stavka.Iznos.ToString("N", nfi);
+                    string iznos = ((stavka.Iznos) * (1 - m_izleznaFaktura.RabatProcent / 100)).ToString("N", nfi);
 
                     DDVt2[(int)stavka.TarifaProcent] = DDVt2[(int)stavka.TarifaProcent] + stavka.DDVPoStavka;
 
@@ -1764,6 +1766,7 @@ namespace Accounting
                 frmIzbor frmIzbor = new frmIzbor();
                 frmIzbor.SelectOneOfAllJazici += new Accounting.Izvoz.SelectFromAllJaziciEventHandler(frmIzbor_SelectOneOfAllJazici);
                 frmIzbor.ShowDialog();
+                frmIzbor.Dispose();
             }
 
             if (m_izvoznaJazik == "")

@@ -187,9 +187,18 @@ namespace Accounting
             // The whole report is rendered as one Excel document. The mime type, encoding,
             // extension, stream list and warnings returned by Render are not used.
             byte[] destinationArray = localRecport.Render("Excel", null, out str, out str2, out str3, out strArray, out warningArray);
-            FileStream stream = new FileStream("d:\\output.xls", FileMode.Create);
-            stream.Write(destinationArray, 0, destinationArray.Length);
-            stream.Close();
+            // The user chooses the file; cancelling the dialog writes nothing.
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "Excel (*.xls)|*.xls";
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                FileStream stream = new FileStream(dialog.FileName, FileMode.Create);
+                stream.Write(destinationArray, 0, destinationArray.Length);
+                stream.Close();
+            }
         }
 
         private void Export(LocalReport report)
@@ -244,6 +253,7 @@ namespace Accounting
             // Drawing into PageBounds scales the page to the whole sheet, ignoring the printer's
             // margins. The 0.25in report margins are the only margins.
             e.Graphics.DrawImage(image, e.PageBounds);
+            image.Dispose();
             this.m_currentPageIndex++;
             // For 3 pages, HasMorePages is true after pages 1 and 2 and false after page 3, which
             // ends the job.

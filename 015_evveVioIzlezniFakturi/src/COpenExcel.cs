@@ -138,6 +138,7 @@ namespace evveVio.IzlezniFakturi
                         // .xls.
                         defaultWord.StartInfo.FileName = ImeExcel;
                         defaultWord.Start();
+                        defaultWord.Dispose();
 
 
                     }
@@ -159,7 +160,10 @@ namespace evveVio.IzlezniFakturi
                 }
             }
             catch
-            { }
+            {
+                // The caller shows the error, e.g. when the workbook cannot be started.
+                throw;
+            }
 
         }
 

@@ -192,9 +192,11 @@ namespace evveVio.Maloprodazba.Prodazba
                 // through BinaryWriter on the same stream, with CR LF written as raw bytes.
                 sw = new StreamWriter("Smetka.txt", false, System.Text.Encoding.UTF8);
                 bw = new BinaryWriter(sw.BaseStream);
-
+            try
+            {
                 CVratiKorisnik cVrati = new CVratiKorisnik();
-                CKorisnik korisnik = cVrati.FindKorisnik();
+                // Without the company's record the header lines stay empty.
+                CKorisnik korisnik = cVrati.FindKorisnik() ?? new CKorisnik();
 
                 CVratiZiroSmetka cVratiZiro = new CVratiZiroSmetka();
                 ArrayList result1 = cVratiZiro.FindAllZiroSmetki();
@@ -404,6 +406,12 @@ namespace evveVio.Maloprodazba.Prodazba
                 // temporary file is deleted afterwards.
                 File.Copy("Smetka.txt", this.m_LinePrinterPort);
                 File.Delete("Smetka.txt");
+            }
+            finally
+            {
+                // A receipt that failed half-way must not leave Smetka.txt open for the next one.
+                bw.Close();
+            }
         }
 
         /// <summary>
@@ -721,6 +729,7 @@ namespace evveVio.Maloprodazba.Prodazba
             m_frmIzlez.IzlezOdFaktura += new IzlezOdFakturaEventHandler(m_frmIzlez_IzlezOdFaktura);
             m_frmIzlez.Location = this.PointToScreen((new Point(this.pnlAddLabel.Location.X + 361, this.pnlAddLabel.Location.Y + 100)));
             m_frmIzlez.ShowDialog();
+            m_frmIzlez.Dispose();
 
             if (DaNe)
             {

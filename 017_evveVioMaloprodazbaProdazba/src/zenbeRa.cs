@@ -44,6 +44,7 @@ namespace evveVio.Maloprodazba.Prodazba
                 // is already closed.
                 fr_Prodazba.ShowDialog();
                 fr_Prodazba.Activate();
+                fr_Prodazba.Dispose();
 
             }
             catch (Exception ex)

@@ -39,6 +39,7 @@ namespace evveVio.Fiskalizacija
             {
                 frmDateTime frm = new frmDateTime();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {

@@ -44,7 +44,7 @@ namespace evveVio.Database
         {
             string m_connectionString = "";
             // An Authentisation value other than "SQL" or "WIN" leaves the connection string
-            // empty, so Open throws and the catch below swallows it.
+            // empty, so Open throws and the catch below passes it on.
             switch (m_xml.Authentisation)
             {
                 case "SQL":
@@ -58,8 +58,8 @@ namespace evveVio.Database
             // A freshly created connection is never open, so this close never runs.
             if (sqlConnection.State == ConnectionState.Open)
                 sqlConnection.Close();
-            // Any failure to connect or read is silently ignored, so listeners simply receive no
-            // event.
+            // A failure to connect or read closes the connection and goes to the caller, so
+            // listeners receive no event and the caller learns why.
             try
             {
                 sqlConnection.Open();
@@ -89,7 +89,8 @@ namespace evveVio.Database
             }
             catch
             {
- 
+                sqlConnection.Close();
+                throw;
             }
         }
         #endregion

@@ -44,6 +44,7 @@ namespace evveVio.Database
                 // while it is open.
                 prenos.onChangeDatabase += new ChangeDatabaseEventHandler(frmChangeYear_onChangeDatabase);
                 prenos.ShowDialog();
+                prenos.Dispose();
                 // The flag is never reset, so once a change is confirmed, every later call also
                 // restarts.
                 if (m_Close == true)

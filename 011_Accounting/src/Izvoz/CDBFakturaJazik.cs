@@ -21,17 +21,21 @@ namespace Accounting.Izvoz
 
         /// <summary>
         /// Saves one language record, keyed by JazikOznaka: it updates the row if one exists and
-        /// inserts it if not. Returns false only when an exception reaches the outer catch, after
-        /// showing its message to the user.
+        /// inserts it if not, in one transaction. Returns false when the save or its commit failed,
+        /// after showing the message to the user.
         /// </summary>
         public bool SaveFakturaJazik(IFakturaJazik fakturaJAzik)
         {
             bool success = true;
+            SqlTransaction transaction = null;
 
             try
             {
                 SqlCommand sqlCommand = new SqlCommand();
                 sqlCommand.Connection = m_conn;
+                // The lookup and the UPDATE or INSERT run inside one transaction.
+                transaction = m_conn.BeginTransaction();
+                sqlCommand.Transaction = transaction;
 
                 sqlCommand.CommandText = "SELECT * FROM tblFakturaJazik WHERE FakturaJazikOznaka = @Oznaka ";
                 // The lookup never sends a null; a null JazikOznaka is searched for as an empty
@@ -174,8 +178,6 @@ namespace Accounting.Izvoz
             // This runs the INSERT; the UPDATE branch above has its own ExecuteNonQuery.
             sqlCommand.ExecuteNonQuery();
                 }
-                SqlTransaction transaction = m_conn.BeginTransaction();
-                sqlCommand.Transaction = transaction;
                 try
                 {
                     transaction.Commit();
@@ -184,17 +186,19 @@ namespace Accounting.Izvoz
                 {
 
                     transaction.Rollback();
-                    // A failed commit is shown to the user but does not change the return value,
-                    // so the method still returns true.
+                    // A failed commit is shown to the user and returns false.
                     MessageBox.Show(w1.Message.ToString());
+                    success = false;
                 }
                 transaction = null;
 
             }
             catch (Exception w2)
             {
-                // Errors from the lookup, the UPDATE or the INSERT end up here. The method shows
-                // the message and returns false instead of throwing.
+                // Errors from the lookup, the UPDATE or the INSERT end up here. The method rolls
+                // back, shows the message and returns false instead of throwing.
+                if (transaction != null && transaction.Connection != null)
+                    transaction.Rollback();
                 MessageBox.Show(w2.Message.ToString());
                 success = false;
             }
@@ -210,11 +214,12 @@ namespace Accounting.Izvoz
         /// </summary>
         public void InsertFakturaJazik(CCollFakturaJazik collJazici)
         {
+            SqlTransaction transact = null;
             try
             {
 
                 // The transaction is opened before the loop so that every INSERT runs inside it.
-                SqlTransaction transact = m_conn.BeginTransaction();
+                transact = m_conn.BeginTransaction();
                 SqlCommand cmd;
 
                 // Each element is cast to CFakturaJazik. Any other IFakturaJazik in the collection
@@ -274,7 +279,7 @@ namespace Accounting.Izvoz
                    
                     
                     // If this throws, the loop stops and control goes straight to the outer catch,
-                    // skipping the Commit and Rollback below.
+                    // which rolls back the inserts made so far.
                     cmd.ExecuteNonQuery();
                 }
                 try
@@ -294,6 +299,8 @@ namespace Accounting.Izvoz
             }
             catch (Exception W2)
             {
+                if (transact != null && transact.Connection != null)
+                    transact.Rollback();
                 // The full exception text, including its stack, is shown here, unlike the other
                 // handlers, which show only Message.
                 MessageBox.Show(W2.ToString());

@@ -14,7 +14,7 @@ namespace Accounting
         private ArrayList m_AllStavkiVoFaktura;
         private ArrayList m_AllFilterFakturi;
 
-        private int m_nIzleznaFaktura;
+        private int m_nIzleznaFaktura = -1;
 
         private CDBCollIzlezniFakturi cdbcollFakturi;
 

@@ -40,8 +40,10 @@ namespace Accounting
             catch (Exception e)
             {
                 // Any failed statement undoes the deletes already run, so an invoice is never left
-                // partly deleted. The error is shown to the user instead of being rethrown.
-                tr.Rollback();
+                // partly deleted; a transaction the server has already rolled back has no
+                // connection left. The error is shown to the user instead of being rethrown.
+                if (tr.Connection != null)
+                    tr.Rollback();
                 MessageBox.Show(e.Message.ToString());
                 IsReturn = false;
             }

@@ -38,6 +38,7 @@ namespace Accounting
 			// The count is taken once, before any database work, so the loops below use the size
 			// of the list as it was on entry.
 			int Brstavki = IzleznaFaktura.Stavki.Count;
+			SqlTransaction myTransaction = null;
 
 			try
 			{
@@ -52,7 +53,7 @@ namespace Accounting
 				
 				// The transaction is started before the reader runs, so the existence check and
 				// all later writes belong to the same unit of work.
-				SqlTransaction myTransaction = m_conn.BeginTransaction();
+				myTransaction = m_conn.BeginTransaction();
 				cmdCommand.Transaction = myTransaction;
 				SqlDataReader drIzleznaFaktura = cmdCommand.ExecuteReader();
 
@@ -305,8 +306,9 @@ namespace Accounting
 					}
 				}
 				
-				// Commit failures are caught here, rolled back and shown to the user. An exception
-				// thrown earlier goes to the outer catch, which returns false.
+				// Commit failures are caught here, rolled back, shown to the user and return false.
+				// An exception thrown earlier goes to the outer catch, which rolls back and returns
+				// false.
 				try
 				{
 					myTransaction.Commit();
@@ -315,6 +317,7 @@ namespace Accounting
 				{
 					myTransaction.Rollback();
 					MessageBox.Show(myException.Message.ToString());
+					Uspeh = false;
 				}
 				
 				myTransaction=null;
@@ -323,6 +326,8 @@ namespace Accounting
 			}
 		catch (Exception ex)
 			{
+			if (myTransaction != null && myTransaction.Connection != null)
+				myTransaction.Rollback();
 			MessageBox.Show(ex.Message.ToString());
 			Uspeh = false;
 		}
@@ -339,6 +344,7 @@ namespace Accounting
 		{
 			bool Uspeh = true;
 			int Brstavki = IzleznaFaktura.Stavki.Count;
+			SqlTransaction myTransaction = null;
 
 			try
 			{
@@ -348,7 +354,7 @@ namespace Accounting
 				cmdCommand.CommandText = "SELECT * FROM tblIzleznaFaktura WHERE DokumentID = @DokumentID ";
 				cmdCommand.Parameters.Add("@DokumentID", SqlDbType.NVarChar).Value = Tekst(IzleznaFaktura.DocumentID);
 				
-				SqlTransaction myTransaction = m_conn.BeginTransaction();
+				myTransaction = m_conn.BeginTransaction();
 				cmdCommand.Transaction = myTransaction;
 				SqlDataReader drIzleznaFaktura = cmdCommand.ExecuteReader();
 
@@ -595,8 +601,9 @@ namespace Accounting
 								cmdMagacinAnalitika.Transaction = myTransaction;
 						
 								// One movement row is written per sold line. It is tagged with
-								// DokumentID and MagacinID, and those two values are what
-								// SaveIzleznaFakturaMagacin uses to find and delete the row again.
+								// DokumentID and MagacinID: SaveIzleznaFakturaMagacin finds the
+								// row by DokumentID, gives its stock back to that MagacinID and
+								// deletes it.
 								cmdMagacinAnalitika.CommandText = "INSERT INTO tblMagacinAnalitika ( " +  
 									"MagacinID, ProizvodSifra, DatumOdKompjuterot, DatumNaKnizenje ," +
 									"DatumNaDokumentot, VI, Kolicina, OstanataKolicina, NabavnaCena, " +
@@ -655,6 +662,7 @@ namespace Accounting
 				{
 					myTransaction.Rollback();
 					MessageBox.Show(myException.Message.ToString());
+					Uspeh = false;
 				}
 				
 				myTransaction=null;
@@ -662,6 +670,8 @@ namespace Accounting
 			}
 			catch(Exception ex)
 			{
+				if (myTransaction != null && myTransaction.Connection != null)
+					myTransaction.Rollback();
 				MessageBox.Show(ex.Message.ToString());
 				Uspeh = false;
 			}
@@ -680,6 +690,7 @@ namespace Accounting
 		{
 			bool Uspeh = true;
 			int Brstavki = IzleznaFaktura.Stavki.Count;
+			SqlTransaction myTransaction = null;
 
 			try
 			{
@@ -688,7 +699,7 @@ namespace Accounting
 				// Serializable isolation holds locks on the rows read and changed until commit, so
 				// another save cannot change the same stock or invoice rows between the undo and
 				// the new subtraction.
-				SqlTransaction myTransaction = m_conn.BeginTransaction(IsolationLevel.Serializable);
+				myTransaction = m_conn.BeginTransaction(IsolationLevel.Serializable);
 				cmdCommand.Transaction = myTransaction;
 
 				CVratiIzleznaFaktura dbVrati = new CVratiIzleznaFaktura();
@@ -699,28 +710,24 @@ namespace Accounting
 
 				if (arrIzleznaFakturaStavka.Count != 0)
 				{
-					// The undo adds each old line quantity back to the warehouse of the invoice
-					// now being saved. If the warehouse was changed since the last save, the
-					// quantities go back to the new warehouse, not to the one they were taken
-					// from.
+					// The undo adds each old line quantity back to the warehouse it was taken
+					// from, the one named by this document's movement rows, even when the
+					// invoice's warehouse was changed since the last save.
 					foreach (CStavka iStavka in arrIzleznaFakturaStavka)
 					{
 						// primarni stavki vo Magacin
 						SqlCommand cmdMagacinSintetika = new SqlCommand();
 						cmdMagacinSintetika.Connection = m_conn;
 						cmdMagacinSintetika.Transaction = myTransaction;
-						cmdMagacinSintetika.CommandText = "UPDATE tblMagacinSintetika SET Kolicina = Kolicina + @Kolicina WHERE ProizvodSifra = @ProizvodSifra AND MagacinID = @MagacinIDSintetika";
+						cmdMagacinSintetika.CommandText = "UPDATE tblMagacinSintetika SET Kolicina = Kolicina + @Kolicina WHERE ProizvodSifra = @ProizvodSifra AND MagacinID IN (SELECT MagacinID FROM tblMagacinAnalitika WHERE DokumentID = @DokumentID AND ProizvodSifra = @ProizvodSifra)";
 						cmdMagacinSintetika.Parameters.Add("@ProizvodSifra", SqlDbType.NVarChar).Value = Tekst(iStavka.Proizvod.ProizvodSifra);
 						cmdMagacinSintetika.Parameters.Add("@Kolicina", SqlDbType.Float).Value = iStavka.Kolicina;
-						cmdMagacinSintetika.Parameters.Add("@MagacinIDSintetika", SqlDbType.Int).Value = IzleznaFaktura.Magacin.MagacinID;
+						cmdMagacinSintetika.Parameters.Add("@DokumentID", SqlDbType.Int).Value = IzleznaFaktura.DocumentID;
 						cmdMagacinSintetika.ExecuteNonQuery();
 					}
 				}
 				// sekundarni stavki
 				cmdCommand.Parameters.Add("@DokumentID", SqlDbType.NVarChar).Value = Tekst(IzleznaFaktura.DocumentID);
-				// Here MagacinID is passed as text and has to compare with the MagacinID column of
-				// the movement table.
-				cmdCommand.Parameters.Add("@MagacinID", SqlDbType.NVarChar).Value = Tekst(IzleznaFaktura.Magacin.MagacinID);
 
 				// The header is deleted and inserted again instead of updated, so every header
 				// column, including Broj, is taken from the object on each save.
@@ -730,9 +737,9 @@ namespace Accounting
 				cmdCommand.CommandText = "DELETE FROM tblIzleznaFakturaStavka WHERE DokumentID= @DokumentID ";
 				cmdCommand.ExecuteNonQuery();
 
-				// Only movement rows of this document in this warehouse are removed. Rows the
-				// document left in another warehouse stay in place.
-				cmdCommand.CommandText = "DELETE FROM tblMagacinAnalitika WHERE DokumentID = @DokumentID AND MagacinID = @MagacinID ";
+				// All movement rows of this document are removed, in whichever warehouse they are,
+				// since the stock they took was given back above.
+				cmdCommand.CommandText = "DELETE FROM tblMagacinAnalitika WHERE DokumentID = @DokumentID ";
 				cmdCommand.ExecuteNonQuery();
 
 				cmdCommand.CommandText = "INSERT INTO tblIzleznaFaktura (DokumentID, Broj, Nalog," +
@@ -884,12 +891,15 @@ namespace Accounting
 				{
 					myTransaction.Rollback();
 					MessageBox.Show(myException.Message.ToString());
+					Uspeh = false;
 				}
 				
 				myTransaction=null;
 			}
 			catch(Exception ex)
 			{
+				if (myTransaction != null && myTransaction.Connection != null)
+					myTransaction.Rollback();
 				MessageBox.Show(ex.Message.ToString());
 				Uspeh = false;
 			}
@@ -915,9 +925,10 @@ namespace Accounting
 				// The reader only checks whether the table has any rows. If it is empty, the
 				// UPDATE text is never set and no archive row is created.
 				SqlDataReader dtrPecat = cmdCommand.ExecuteReader();
-					if (dtrPecat.HasRows)
+					bool imaRedovi = dtrPecat.HasRows;
+					dtrPecat.Close();
+					if (imaRedovi)
 					{
-						dtrPecat.Close();
 						cmdCommand.CommandText = "UPDATE tblArhiva SET ArhivskiBroj = @ArhivskiBroj ";
 						cmdCommand.Parameters.Add("@ArhivskiBroj", SqlDbType.NVarChar).Value = Tekst(IzleznaFaktura.DocumentID);
 					}     
@@ -939,6 +950,7 @@ namespace Accounting
 				{
 					myTransaction.Rollback();
 					MessageBox.Show(myException.Message.ToString());
+					Uspeh = false;
 				}
 				
 				myTransaction=null;

@@ -74,7 +74,8 @@ namespace Accounting
 			}
 			catch( Exception ex)
 			{
-				tran.Rollback();
+				if (tran.Connection != null)
+					tran.Rollback();
 				MessageBox.Show(ex.Message.ToString());
 				state = false;
 			}
@@ -167,7 +168,8 @@ namespace Accounting
 			}
 			catch(Exception ex)
 			{
-				tran.Rollback();
+				if (tran.Connection != null)
+					tran.Rollback();
 				MessageBox.Show(ex.Message.ToString());
 				state = false;
 			}

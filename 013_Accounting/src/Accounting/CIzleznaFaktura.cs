@@ -485,6 +485,7 @@ namespace Accounting
             m_ManipulativniTrosoci = 0;
             m_Transport = 0;
             m_StokataJaPrimil = "";
+            m_StokataJaPredal = "";
 
             m_Direktor = "";
 
