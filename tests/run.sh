@@ -6,9 +6,9 @@ cd "$(dirname "$0")/.."
 dotnet build stubs/SqlServer/SqlServer.csproj -v q -nologo
 dotnet build tests/melnoTro.Tests.csproj -v q -nologo
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* tests/bin/
-server=$(sed -n 's:.*<Server>\(.*\)</Server>.*:\1:p' 020_evveVioDatabase/Database.xml)
-user=$(sed -n 's:.*<UserID>\(.*\)</UserID>.*:\1:p' 020_evveVioDatabase/Database.xml)
-password=$(sed -n 's:.*<Password>\(.*\)</Password>.*:\1:p' 020_evveVioDatabase/Database.xml)
+server=$(sed -n 's:.*<Server>\(.*\)</Server>.*:\1:p' src/evveVio/Database/Database.xml)
+user=$(sed -n 's:.*<UserID>\(.*\)</UserID>.*:\1:p' src/evveVio/Database/Database.xml)
+password=$(sed -n 's:.*<Password>\(.*\)</Password>.*:\1:p' src/evveVio/Database/Database.xml)
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 if ! (echo > /dev/tcp/${server%,*}/${server#*,}) 2>/dev/null; then
