@@ -41,8 +41,8 @@ namespace melnoTro.Tests
                 }
             }
             new CCreateORUpdateDatabase().CreateDataBase(Xml);
-            ((ISqlConnectionService)jalsaLio.Services.GetService(typeof(ISqlConnectionService))).Open();
-            ((ILanguageService)jalsaLio.Services.GetService(typeof(ILanguageService))).Load(Xml.DefaultJazik);
+            ((ISqlConnectionService)ProgramServices.Services.GetService(typeof(ISqlConnectionService))).Open();
+            ((ILanguageService)ProgramServices.Services.GetService(typeof(ILanguageService))).Load(Xml.DefaultJazik);
         }
 
         public static object Sql(string text)

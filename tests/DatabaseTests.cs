@@ -26,7 +26,7 @@ namespace melnoTro.Tests
         [Fact]
         public void SettingsKeepTheirTypeAndNewOnesAreAdded()
         {
-            IConfigFunction config = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction config = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             Assert.Equal(2, config.GetConfig("CENA_DECIMALNI_MESTA").ObjectVrednost);
             Assert.True(config.SaveConfig(new CConfigObject { ImeID = "CENA_DECIMALNI_MESTA", Vrednost = "4" }));
             Assert.Equal(4, config.GetConfig("CENA_DECIMALNI_MESTA").ObjectVrednost);

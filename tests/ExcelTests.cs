@@ -36,7 +36,7 @@ namespace melnoTro.Tests
         private string Podesi(string name)
         {
             string folder = DatabaseFixture.NewFolder(name);
-            IConfigFunction config = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction config = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             Assert.True(config.SaveConfig(new CConfigObject { ImeID = "EXCELPATH", Vrednost = folder }));
             Assert.True(config.SaveConfig(new CConfigObject { ImeID = "EXCEL_DANE", Vrednost = "D" }));
             return folder + "FAK" + m_Fixture.Xml.WorkYear + ".xls";
@@ -155,7 +155,7 @@ namespace melnoTro.Tests
             File.WriteAllText(kniga, "#!/bin/sh\necho \"$0\" > \"$0.start\"\n");
             Process.Start("chmod", "+x " + kniga).WaitForExit();
             // As seeded: a folder relative to the one the program starts in, ending in "\".
-            IConfigFunction config = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction config = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             Assert.True(config.SaveConfig(new CConfigObject { ImeID = "EXCELPATH", Vrednost = "excelOtvori\\" }));
             string tekovna = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(Path.GetDirectoryName(Path.GetDirectoryName(kniga)));

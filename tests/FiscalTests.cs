@@ -100,7 +100,7 @@ namespace melnoTro.Tests
         private static string Podesi(string name)
         {
             string folder = DatabaseFixture.NewFolder(name);
-            IConfigFunction config = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction config = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             Assert.True(config.SaveConfig(new CConfigObject { ImeID = "FISCPATH", Vrednost = folder }));
             Assert.True(config.SaveConfig(new CConfigObject { ImeID = "FISCPRINT", Vrednost = "DAVID" }));
             return folder;

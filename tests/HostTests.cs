@@ -14,7 +14,7 @@ namespace melnoTro.Tests
         [Fact]
         public void MainMenuHoldsEveryCommandUnderItsProgramWithItsCaption()
         {
-            IMenuService menuService = (IMenuService)jalsaLio.Services.GetService(typeof(IMenuService));
+            IMenuService menuService = (IMenuService)ProgramServices.Services.GetService(typeof(IMenuService));
             MenuStrip menuStrip = new MenuStrip();
             menuService.BuildMenu(menuStrip, "mk");
 
@@ -40,7 +40,7 @@ namespace melnoTro.Tests
         {
             Assert.Equal("Внимание", Lang.GetString("messWarning"));
             Assert.Equal("NemaTakovKluch", Lang.GetString("NemaTakovKluch"));
-            ILanguageManager languageManager = (ILanguageManager)jalsaLio.Services.GetService(typeof(ILanguageManager));
+            ILanguageManager languageManager = (ILanguageManager)ProgramServices.Services.GetService(typeof(ILanguageManager));
             Assert.Equal("mk", ((Language)languageManager.Languages[0]).Name);
         }
 

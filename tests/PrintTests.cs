@@ -22,7 +22,7 @@ namespace melnoTro.Tests
             CConfigObject config = new CConfigObject();
             config.ImeID = imeID;
             config.Vrednost = vrednost;
-            ((IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction))).SaveConfig(config);
+            ((IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction))).SaveConfig(config);
         }
 
         private static CStavka Stavka(string sifra, string ime, float kolicina, float cena, string tarifa, float procent)
@@ -118,7 +118,7 @@ namespace melnoTro.Tests
 
             // The printer the settings name is not installed: the form warns and closes, and its
             // rows are read while the warning is open.
-            string pecatac = ((IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction))).GetConfig("DEFAULT_PRINTER").Vrednost;
+            string pecatac = ((IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction))).GetConfig("DEFAULT_PRINTER").Vrednost;
             Config("DEFAULT_PRINTER", "NEMA-PECATAC");
             dsStavki ds = null;
             try

@@ -61,7 +61,7 @@ namespace melnoTro.Tests
         public void SaleOfTwoProductsReachesTheTotalAndThePrintStopsAtTheLicence()
         {
             string folder = DatabaseFixture.NewFolder("retailLicenca");
-            IConfigFunction config = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction config = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             Assert.True(config.SaveConfig(new CConfigObject { ImeID = "FISCPATH", Vrednost = folder }));
             using (Form form = new Form())
             {

@@ -165,7 +165,7 @@ namespace Accounting
         {
 
             // The config service is required. Every setting below is read through it.
-            IConfigFunction ireadconfig = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction ireadconfig = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             if (ireadconfig == null)
             {
                 // Thrown with the service name as the message when no config service is
@@ -584,7 +584,7 @@ namespace Accounting
                 sifra = cDomasnaFakturaJazik.RedenBroj;
                 // The code-column caption comes from the application language service, not from
                 // the invoice language record.
-                ILanguageService languageService = (ILanguageService)jalsaLio.Services.GetService(typeof(ILanguageService));
+                ILanguageService languageService = (ILanguageService)ProgramServices.Services.GetService(typeof(ILanguageService));
                 kod = languageService.GetString("Code");
                 proizvodOpis = cDomasnaFakturaJazik.ProizvodOpis;
                 edinecOpis = cDomasnaFakturaJazik.EdinecanMerka;
@@ -949,7 +949,7 @@ namespace Accounting
                 ziroSmetkaOpis = cDomasnaFakturaJazik.ZiroSmetka;
 
                 sifra = cDomasnaFakturaJazik.RedenBroj;
-                ILanguageService languageService = (ILanguageService)jalsaLio.Services.GetService(typeof(ILanguageService));
+                ILanguageService languageService = (ILanguageService)ProgramServices.Services.GetService(typeof(ILanguageService));
                 kod = languageService.GetString("Code");
                 proizvodOpis = cDomasnaFakturaJazik.ProizvodOpis;
                 edinecOpis = cDomasnaFakturaJazik.EdinecanMerka;
@@ -1407,7 +1407,7 @@ namespace Accounting
                 ziroSmetkaOpis = cDomasnaFakturaJazik.ZiroSmetka;
 
                 sifra = cDomasnaFakturaJazik.RedenBroj;
-                ILanguageService languageService = (ILanguageService)jalsaLio.Services.GetService(typeof(ILanguageService));
+                ILanguageService languageService = (ILanguageService)ProgramServices.Services.GetService(typeof(ILanguageService));
                 kod = languageService.GetString("Code");
                 proizvodOpis = cDomasnaFakturaJazik.ProizvodOpis;
                 edinecOpis = cDomasnaFakturaJazik.EdinecanMerka;

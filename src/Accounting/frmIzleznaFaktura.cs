@@ -59,7 +59,7 @@ namespace Accounting
         /// </summary>
         private void ConfigStatus()
         {
-            IConfigFunction iConfigFunctions = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction iConfigFunctions = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             if (iConfigFunctions == null)
             {
                 throw new Exception("iConfigFunctions");

@@ -23,7 +23,7 @@ namespace ZalmeDor
                 if (!DatabaseExists(xml))
                     new CCreateORUpdateDatabase().CreateDataBase(xml);
 
-                ISqlConnectionService sqlConnectionService = (ISqlConnectionService)jalsaLio.Services.GetService(typeof(ISqlConnectionService));
+                ISqlConnectionService sqlConnectionService = (ISqlConnectionService)ProgramServices.Services.GetService(typeof(ISqlConnectionService));
                 sqlConnectionService.Open();
 
                 string language = new CRegistry().ReadLangReg();

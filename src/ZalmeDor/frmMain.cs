@@ -17,7 +17,7 @@ namespace ZalmeDor
         {
             menuStrip = new MenuStrip();
             menuStrip.Name = "menuStrip";
-            IMenuService menuService = (IMenuService)jalsaLio.Services.GetService(typeof(IMenuService));
+            IMenuService menuService = (IMenuService)ProgramServices.Services.GetService(typeof(IMenuService));
             menuService.BuildMenu(menuStrip, language);
             Controls.Add(menuStrip);
             MainMenuStrip = menuStrip;

@@ -21,7 +21,7 @@ namespace ZalmeDor.Services
 
         private SortedList LoadCommands(string language)
         {
-            ILanguageService languageService = (ILanguageService)jalsaLio.Services.GetService(typeof(ILanguageService));
+            ILanguageService languageService = (ILanguageService)ProgramServices.Services.GetService(typeof(ILanguageService));
             languageService.Load(language);
             m_MenuCommandsTable.Clear();
             SortedList commands = new SortedList();

@@ -19,7 +19,7 @@ namespace evveVio.Fiskalizacija
 
             // The config service must be registered before this class is created; if it is
             // missing, construction throws.
-            evveVio.Base.IConfigFunction iConfigFunctions = (evveVio.Base.IConfigFunction)ZalmeDor.Services.jalsaLio.Services.GetService(typeof(evveVio.Base.IConfigFunction));
+            evveVio.Base.IConfigFunction iConfigFunctions = (evveVio.Base.IConfigFunction)ZalmeDor.Services.ProgramServices.Services.GetService(typeof(evveVio.Base.IConfigFunction));
 
             if (iConfigFunctions == null)
             {

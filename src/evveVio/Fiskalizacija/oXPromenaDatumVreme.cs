@@ -64,7 +64,7 @@ namespace evveVio.Fiskalizacija
         public CPromenaDatumVreme()
         {
             // Construction fails outright when no IConfigFunction service is registered.
-            IConfigFunction iFunction = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction iFunction = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             if (iFunction == null)
             {
                 throw new Exception("iConfigFunctions");

@@ -26,7 +26,7 @@ namespace evveVio.IzlezniFakturi
 
         private void ConfigStatus()
         {
-            IConfigFunction m_iconfigFunctions = (IConfigFunction)jalsaLio.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction m_iconfigFunctions = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             if (m_iconfigFunctions == null) { throw  new Exception("iConfigFunctions"); }
 
             IConfigObject configObject = null;

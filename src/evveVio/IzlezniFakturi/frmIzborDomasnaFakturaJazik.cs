@@ -61,7 +61,7 @@ namespace evveVio.IzlezniFakturi
         private void LoadControlLanguage()
         {
             ILanguageService stringTable =
-                (ILanguageService)(jalsaLio.Services).
+                (ILanguageService)(ProgramServices.Services).
                                     GetService(typeof(ILanguageService));
 
             this.Text = stringTable.GetString("IzleznaFaktura") + " - " + stringTable.GetString("IzborJazik");
@@ -149,7 +149,7 @@ namespace evveVio.IzlezniFakturi
             config.Vrednost = cmbBoxJazik.Text.ToUpper();
 
             IConfigFunction configFunction =
-                (IConfigFunction)(jalsaLio.Services).
+                (IConfigFunction)(ProgramServices.Services).
                                     GetService(typeof(IConfigFunction));
 
             // Unlike CheckConfigDefaultDomasnaJazik, a missing config service here skips the save
@@ -198,7 +198,7 @@ namespace evveVio.IzlezniFakturi
             }
 
             IConfigFunction configFunction =
-                (IConfigFunction)(jalsaLio.Services).
+                (IConfigFunction)(ProgramServices.Services).
                                     GetService(typeof(IConfigFunction));
 
             if (configFunction != null)
@@ -217,7 +217,7 @@ namespace evveVio.IzlezniFakturi
         private void CheckConfigDefaultDomasnaJazik()
         {
             IConfigFunction configFunction =
-                (IConfigFunction)(jalsaLio.Services).
+                (IConfigFunction)(ProgramServices.Services).
                                     GetService(typeof(IConfigFunction));
 
             if (configFunction == null)
@@ -1216,7 +1216,7 @@ namespace evveVio.IzlezniFakturi
                 else
                 {
                     ILanguageService stringTable =
-                (ILanguageService)(jalsaLio.Services).
+                (ILanguageService)(ProgramServices.Services).
                                     GetService(typeof(ILanguageService));
 
                     // A new confirmation dialog and subscription are created on each Escape with

@@ -10,7 +10,7 @@ namespace ZalmeDor.Core.Services
     /// </summary>
     public class ServiceManager
     {
-        protected static jalsaLio m_Services;
+        protected static ProgramServices m_Services;
         private Hashtable m_ServicesTable = new Hashtable();
 
         protected void InitializeServices()

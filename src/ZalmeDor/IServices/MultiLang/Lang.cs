@@ -9,7 +9,7 @@ namespace ZalmeDor.IServices.MultiLang
     {
         public static string GetString(string stringID)
         {
-            ILanguageService languageService = (ILanguageService)jalsaLio.Services.GetService(typeof(ILanguageService));
+            ILanguageService languageService = (ILanguageService)ProgramServices.Services.GetService(typeof(ILanguageService));
             return languageService.GetString(stringID);
         }
     }

@@ -4,23 +4,23 @@ using ZalmeDor.IServices;
 
 namespace ZalmeDor.Services
 {
-	public class jalsaLio : ServiceManager
+	public class ProgramServices : ServiceManager
 	{
-		static jalsaLio()
+		static ProgramServices()
 		{
 		}
 	
 		/// <summary>
 		/// The constructor is private, so the only instance comes from Services.
 		/// </summary>
-		private jalsaLio()
+		private ProgramServices()
 		{
 		
 	
 		}
 
 
-		public static jalsaLio Services
+		public static ProgramServices Services
 		{
 			get
 			{
@@ -28,7 +28,7 @@ namespace ZalmeDor.Services
 				{
 					// The instance is stored before InitializeServices runs, so code that reaches
 					// Services during initialization gets this same instance.
-					m_Services = new jalsaLio();
+					m_Services = new ProgramServices();
 					m_Services.InitializeServices();
 				}
 				return m_Services;
