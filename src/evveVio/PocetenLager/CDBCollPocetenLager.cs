@@ -453,8 +453,7 @@ namespace evveVio.PocetenLager
             {
                 SqlCommand cmdSql = new SqlCommand();
                 cmdSql.Connection = CSQLConnection.m_conn;
-                string s = "SELECT * FROM ViewPocetenLager WHERE MagacinID = @MagacinID AND ProizvodSifra LIKE @PoZnaci ";
-                cmdSql.CommandText = s;
+                cmdSql.CommandText = "SELECT * FROM ViewPocetenLager WHERE MagacinID = @MagacinID AND ProizvodSifra LIKE @PoZnaci ";
                 cmdSql.Parameters.Add("@MagacinID", SqlDbType.Int).Value = magacinID;
                 // Wildcard characters in poZnaci are not escaped, so _ and % typed by the user act
                 // as LIKE patterns.
@@ -531,8 +530,7 @@ namespace evveVio.PocetenLager
             {
                 SqlCommand cmdSql = new SqlCommand();
                 cmdSql.Connection = CSQLConnection.m_conn;
-                string s = "SELECT * FROM ViewPocetenLager WHERE MagacinID = @MagacinID AND ProizvodIme LIKE @PoZnaci ";
-                cmdSql.CommandText = s;
+                cmdSql.CommandText = "SELECT * FROM ViewPocetenLager WHERE MagacinID = @MagacinID AND ProizvodIme LIKE @PoZnaci ";
                 cmdSql.Parameters.Add("@MagacinID", SqlDbType.Int).Value = magacinID;
                 cmdSql.Parameters.Add("@PoZnaci", SqlDbType.NVarChar).Value = poZnaci + "%";
 
