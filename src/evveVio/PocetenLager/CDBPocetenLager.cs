@@ -28,7 +28,7 @@ namespace evveVio.PocetenLager
                 SqlCommand cmdSql = new SqlCommand();
                 cmdSql.Connection = CSQLConnection.m_conn;
                 // Transaction: the lookup and the write below run inside it.
-                myTransaction = evveVio.SQLConnection.CSQLConnection.m_conn.BeginTransaction();
+                myTransaction = CSQLConnection.m_conn.BeginTransaction();
                 cmdSql.Transaction = myTransaction;
                 cmdSql.CommandText = "SELECT * FROM tblMagacinSintetika WHERE MagacinID = @MagacinID AND ProizvodSifra = @ProizvodSifra ";
                 cmdSql.Parameters.Add("@MagacinID", SqlDbType.Int).Value = Lager.MagacinID;
