@@ -71,7 +71,7 @@ namespace evveVio.IzlezniFakturi
 
         private void ConfigStatus()
         {
-            IConfigFunction iConfigFunction = (IConfigFunction)((ServiceManager)ProgramServices.Services).GetService(typeof(IConfigFunction));
+            IConfigFunction iConfigFunction = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
 
             if (iConfigFunction == null)
             {
