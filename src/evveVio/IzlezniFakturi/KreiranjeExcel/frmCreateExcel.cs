@@ -48,7 +48,7 @@ namespace evveVio.IzlezniFakturi.KreiranjeExcel
 
 		private void ConfigStatus()
 		{
-			IConfigFunction iConfigFunction = (IConfigFunction)((ZalmeDor.Core.Services.ServiceManager)ZalmeDor.Services.ProgramServices.Services).GetService(typeof(IConfigFunction));
+			IConfigFunction iConfigFunction = (IConfigFunction)ZalmeDor.Services.ProgramServices.Services.GetService(typeof(IConfigFunction));
 			if (iConfigFunction == null)
 			{
 				throw new Exception("iConfigFunctions");
