@@ -124,7 +124,7 @@ namespace evveVio.Base
                 switch (m_Type)
                 {
                     case ConfigObjectEnumeration.String:
-                        objectVrednost = (string)m_Vrednost;
+                        objectVrednost = m_Vrednost;
                         break;
                     case ConfigObjectEnumeration.Int:
                         objectVrednost = int.Parse(m_Vrednost);

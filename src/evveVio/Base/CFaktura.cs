@@ -290,7 +290,7 @@ namespace evveVio.Base
             {
                 // Same formula as NetoBezDDV plus a zero tax. Neto 200 with RabatProc 10 again
                 // gives 180.
-                return (float)((double)(m_Neto * (1 - (double)m_RabatProc / 100) + 0));
+                return (float)(m_Neto * (1 - (double)m_RabatProc / 100) + 0);
             }
         }
 
