@@ -13,8 +13,7 @@ namespace evveVio.Base
         /// </summary>
         public static Stream GetManifestResourceStream(Type type, string path)
         {
-            Stream stream = type.Assembly.GetManifestResourceStream(path);
-            return stream;
+            return type.Assembly.GetManifestResourceStream(path);
         }
 
 
