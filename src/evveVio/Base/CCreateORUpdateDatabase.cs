@@ -23,7 +23,7 @@ namespace evveVio.Base
                 string pathArhiveiDB = System.Windows.Forms.Application.StartupPath + "\\GenerateDataBase\\PixelTVdbArchive";
                 // Create the db
 
-                System.Diagnostics.Process proc = new Process();
+                Process proc = new Process();
                 proc.StartInfo.FileName = pathGenerateDataBase + "\\PixelTVDBSynClinet.exe";
                 string servName = xml.Server;
                 // The database name is Database and WorkYear trimmed and joined. For example,
@@ -58,7 +58,7 @@ namespace evveVio.Base
             string pathGenerateDataBase = System.Windows.Forms.Application.StartupPath + "\\GenerateDataBase";
             string pathArhiveiDB = System.Windows.Forms.Application.StartupPath + "\\GenerateDataBase\\PixelTVdbArchive";
 
-            System.Diagnostics.Process proc = new Process();
+            Process proc = new Process();
             proc.StartInfo.FileName = pathGenerateDataBase + "\\PixelTVDBSynClinet.exe";
             string servName = xml.Server;
             string dbName = xml.Database.Trim() + xml.WorkYear.Trim();

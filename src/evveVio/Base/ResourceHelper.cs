@@ -17,7 +17,7 @@ namespace evveVio.Base
         }
 
 
-        public static System.Drawing.Image GetManifestResourceImage(Type type, string path)
+        public static Image GetManifestResourceImage(Type type, string path)
         {
             Image image = null;
 
