@@ -9,7 +9,7 @@ namespace evveVio.ZiroSmetki
     /// <summary>
     /// Menu command that asks for the account currency, then opens giro account management.
     /// </summary>
-    public class valtaTor : IMenuCommand
+    public class oXZiroSmetki : IMenuCommand
     {
         /// <summary>
         /// Set only by the selection handler and never reset here, so a run whose chooser raises no
@@ -20,7 +20,7 @@ namespace evveVio.ZiroSmetki
         Image m_Icon;
         private string text = string.Empty;
 
-        public valtaTor()
+        public oXZiroSmetki()
         {
             m_Icon = ResourceHelper.GetManifestResourceImage(GetType(), "evveVio.ZiroSmetki.ZiroSmetki.png");
         }
