@@ -59,7 +59,7 @@ namespace evveVio.Database
         /// <summary>
         /// IMenuCommand interface function
         /// </summary>
-        private System.Drawing.Image m_Icon;
+        private Image m_Icon;
         public Image Icon
         {
             get { return m_Icon; }
