@@ -15,7 +15,7 @@ namespace evveVio.Database
         #region PRIVATE VARIABLES
         private FindDatabaseEventHandler m_onFindDatabases;
         private CXML m_xml;
-        private CGetAndSetXML CGetAndSetXML;
+        private CGetAndSetXML m_GetAndSetXML;
         private SqlConnection sqlConnection;
         private int m_DatabaseIndex;
         public string [] m_DatabaseYear = new string[1000];
@@ -33,9 +33,9 @@ namespace evveVio.Database
         #region CTOR
         public CFindAllDatabases()
         {
-            CGetAndSetXML = new CGetAndSetXML();
+            m_GetAndSetXML = new CGetAndSetXML();
             m_xml = new CXML();
-            m_xml = CGetAndSetXML.GetFromXML();
+            m_xml = m_GetAndSetXML.GetFromXML();
         }
         #endregion
 
