@@ -109,12 +109,12 @@ namespace evveVio.Base.Excel
         /// </summary>
         public virtual void SaveToFile(string fileName)
         {
-            (workBook as _Workbook).SaveCopyAs(fileName);
+            workBook.SaveCopyAs(fileName);
         }
 
         public virtual void Save()
         {
-            (workBook as _Workbook).Save();
+            workBook.Save();
         }
 
         /// <summary>
