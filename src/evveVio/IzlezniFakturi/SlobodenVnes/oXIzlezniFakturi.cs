@@ -34,8 +34,7 @@ namespace evveVio.IzlezniFakturi.SlobodenVnes
             try
             {
                 // The true argument selects free-entry mode.
-                Accounting.frmIzleznaFaktura listOfForms = new Accounting.frmIzleznaFaktura(true);
-                listOfForms.frmIzleznaFakturaShow();
+                new Accounting.frmIzleznaFaktura(true).frmIzleznaFakturaShow();
             }
             catch (Exception ex)
             {
