@@ -71,7 +71,7 @@ namespace Accounting
         private void ConfigStatus()
         {
             //Domasna Valuta
-            evveVio.Base.IConfigFunction iConfigFunctions = (evveVio.Base.IConfigFunction)((ZalmeDor.Core.Services.ServiceManager)ZalmeDor.Services.ProgramServices.Services).GetService(typeof(evveVio.Base.IConfigFunction));
+            evveVio.Base.IConfigFunction iConfigFunctions = (evveVio.Base.IConfigFunction)ZalmeDor.Services.ProgramServices.Services.GetService(typeof(evveVio.Base.IConfigFunction));
             if (iConfigFunctions == null)
             {
                 throw new Exception("iConfigFunctions");
