@@ -566,26 +566,22 @@ namespace Accounting
         /// <returns>bool</returns>
         public bool Save()
         {
-            bool saved = m_dbm.SaveIzlezFaktura(this);
-            return saved;
+            return m_dbm.SaveIzlezFaktura(this);
         }
 
         public bool SaveFakturaMagacin()
         {
-            bool saved = m_dbm.SaveIzleznaFakturaMagacin(this);
-            return saved;
+            return m_dbm.SaveIzleznaFakturaMagacin(this);
         }
 
         public bool IncrementArhiva()
         {
-            bool saved = m_dbm.IncrementArhivskiBroj(this);
-            return saved;
+            return m_dbm.IncrementArhivskiBroj(this);
         }
 
         public bool SaveStavki()
         {
-            bool saved = m_dbm.SaveIzleznaFakturaStavki(this);
-            return saved;
+            return m_dbm.SaveIzleznaFakturaStavki(this);
         }
     } //End of CIzleznaFaktura class
 }
