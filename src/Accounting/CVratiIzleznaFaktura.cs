@@ -222,7 +222,7 @@ namespace Accounting
                 myCommand.Parameters.Add("@DokumentID", SqlDbType.Int).Value = docID;
                 // A null product code is sent as an empty string, because AddWithValue would
                 // otherwise send no value at all.
-                myCommand.Parameters.AddWithValue("@ProizvodSifra", (object)proizvodSifra ?? string.Empty);
+                myCommand.Parameters.AddWithValue("@ProizvodSifra", proizvodSifra ?? string.Empty);
                 try
                 {
                     SqlDataReader myReader = myCommand.ExecuteReader();
@@ -272,7 +272,7 @@ namespace Accounting
                 myCommand.CommandText = "SELECT * FROM tblIzleznaFakturaStavka WHERE DokumentID = @DokumentID AND ProizvodSifra = @ProizvodSifra ";
                 myCommand.Parameters.Add("@DokumentID", SqlDbType.Int).Value = docID;
                 // Null is turned into an empty string so the parameter always carries a value.
-                myCommand.Parameters.AddWithValue("@ProizvodSifra", (object)proizvodSifra ?? string.Empty);
+                myCommand.Parameters.AddWithValue("@ProizvodSifra", proizvodSifra ?? string.Empty);
 
                 try
                 {
