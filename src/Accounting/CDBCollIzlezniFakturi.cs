@@ -203,8 +203,7 @@ namespace Accounting
             // WHERE clause.
             if (uslov.Length > 4)
             {
-                string help = uslov.Substring(0, uslov.Length - 4);
-                uslov = "WHERE" + help;
+                uslov = "WHERE" + uslov.Substring(0, uslov.Length - 4);
             }
 
             try
