@@ -93,14 +93,14 @@ namespace Accounting
 
 			try
 			{
-				SqlCommand cmdPrebivalista = new SqlCommand();
-				cmdPrebivalista.Connection = m_conn;
-				cmdPrebivalista.CommandText = "SELECT * FROM tblUplati WHERE DokumentID=@DokumentID ORDER BY Datum";
-				cmdPrebivalista.Parameters.Add( "@DokumentID", System.Data.SqlDbType.Int).Value = dokID;
+				SqlCommand cmdUplati = new SqlCommand();
+				cmdUplati.Connection = m_conn;
+				cmdUplati.CommandText = "SELECT * FROM tblUplati WHERE DokumentID=@DokumentID ORDER BY Datum";
+				cmdUplati.Parameters.Add( "@DokumentID", System.Data.SqlDbType.Int).Value = dokID;
 				#region citaj od sql
 				try
 				{
-					SqlDataReader dt = cmdPrebivalista.ExecuteReader();
+					SqlDataReader dt = cmdUplati.ExecuteReader();
 					try
 					{
 						if( dt.HasRows)
