@@ -924,9 +924,9 @@ namespace Accounting
 
 				// The reader only checks whether the table has any rows. If it is empty, the
 				// UPDATE text is never set and no archive row is created.
-				SqlDataReader dtrPecat = cmdCommand.ExecuteReader();
-					bool imaRedovi = dtrPecat.HasRows;
-					dtrPecat.Close();
+				SqlDataReader dtrArhiva = cmdCommand.ExecuteReader();
+					bool imaRedovi = dtrArhiva.HasRows;
+					dtrArhiva.Close();
 					if (imaRedovi)
 					{
 						cmdCommand.CommandText = "UPDATE tblArhiva SET ArhivskiBroj = @ArhivskiBroj ";
