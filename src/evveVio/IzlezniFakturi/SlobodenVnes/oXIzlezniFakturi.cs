@@ -20,7 +20,7 @@ namespace evveVio.IzlezniFakturi.SlobodenVnes
 
         public string ID
         {
-            // Menu identifier for this entry; it matches the folder name pr07p01.
+            // Menu identifier for this entry.
             get { return "pr07p01"; }
         }
 
