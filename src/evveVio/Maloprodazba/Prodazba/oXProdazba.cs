@@ -7,12 +7,12 @@ using evveVio.Maloprodazba.Prodazba;
 
 namespace evveVio.Maloprodazba.Prodazba
 {
-    public class zenbeRa : IMenuCommand
+    public class oXProdazba : IMenuCommand
     {
         private Image m_Icon;
         private string text = string.Empty;
 
-        public zenbeRa()
+        public oXProdazba()
         {
             // The resource name must match the embedded file's namespace path exactly, or the icon
             // cannot be found.
