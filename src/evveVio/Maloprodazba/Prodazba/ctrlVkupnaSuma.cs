@@ -113,7 +113,7 @@ namespace evveVio.Maloprodazba.Prodazba
         /// </summary>
         private void ConfigStatus()
         {
-            IConfigFunction iConfigFunctions = (IConfigFunction)((ZalmeDor.Core.Services.ServiceManager)ZalmeDor.Services.ProgramServices.Services).GetService(typeof(IConfigFunction));
+            IConfigFunction iConfigFunctions = (IConfigFunction)ZalmeDor.Services.ProgramServices.Services.GetService(typeof(IConfigFunction));
             if (iConfigFunctions == null)
             {
                 throw new Exception("iConfigFunctions");
