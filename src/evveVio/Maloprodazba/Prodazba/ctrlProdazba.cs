@@ -246,7 +246,7 @@ namespace evveVio.Maloprodazba.Prodazba
 
 		private void ConfigStatus()
 		{
-			IConfigFunction iConfigFunctions = (IConfigFunction)ZalmeDor.Services.ProgramServices.Services.GetService(typeof(IConfigFunction));
+			IConfigFunction iConfigFunctions = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
 			
 			if(iConfigFunctions == null)
 				throw new Exception("iConfigFunctions");
