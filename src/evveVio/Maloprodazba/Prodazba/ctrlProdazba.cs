@@ -1342,7 +1342,6 @@ namespace evveVio.Maloprodazba.Prodazba
 			// 
 			// imageListIcons
 			// 
-			// The .resx with the icons is missing: blank placeholders keep the image indexes valid.
 			this.imageListIcons.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageListIcons.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageListIcons.TransparentColor = System.Drawing.Color.Transparent;
