@@ -678,7 +678,7 @@ namespace evveVio.Maloprodazba.Prodazba
 			
 			switch(e.KeyChar)
 			{
-				case (char)13:
+				case (char)Keys.Enter:
 					// Enter on an empty code box opens the full product list instead of a lookup.
 					if(this.txtProizvodSifra.Text.Trim() == "")
 					{
@@ -755,7 +755,7 @@ namespace evveVio.Maloprodazba.Prodazba
 					break;
 				// Escape opens the totals panel. The fiscal flag decides whether the items go out
 				// with the payment code or as plain items.
-				case (char)27:
+				case (char)Keys.Escape:
 					float vkupnoIznos = PresmetkaVkupno();
 					this.ctrlVkupnaSuma.SmetkaORFiscal = m_fiscal;
 					this.ctrlVkupnaSuma.LinePrinterPort = m_LinePrinterPath;
@@ -893,7 +893,7 @@ namespace evveVio.Maloprodazba.Prodazba
 			
 			switch(e.KeyChar)
 			{
-			case(char)13:
+			case(char)Keys.Enter:
 				stavka = ControlToObject();
 				if(m_korekcija == false)
 				{
@@ -912,7 +912,7 @@ namespace evveVio.Maloprodazba.Prodazba
 
 				break;
 			// Escape discards the current entry and leaves the list unchanged.
-			case (char)27:
+			case (char)Keys.Escape:
 				NovProizvod();
 				break;
 			}
@@ -924,7 +924,7 @@ namespace evveVio.Maloprodazba.Prodazba
 			
 			switch(e.KeyChar)
 			{
-				case(char)13:
+				case(char)Keys.Enter:
 					// With fixed sale prices, Enter on quantity commits the line at once.
 					if(m_ceniProdazba == true)
 					{
@@ -948,7 +948,7 @@ namespace evveVio.Maloprodazba.Prodazba
 						SendKeys.Send("\t");
 					break;
 
-				case (char)27:
+				case (char)Keys.Escape:
 					NovProizvod();
 					break;
 			}
