@@ -31,24 +31,24 @@ namespace evveVio.Fiskalizacija
             m_DaliMkFiskalData = daliMkFiskalData;
         }
 
-        public void Fiskalizacija(int cekor, string s1, string s0, string s1b, string proizvodIme, float tarifaProcent, float cena, float kolicina, string placanje, float vkupno, bool domasenProizvod)
+        public void Fiskalizacija(int cekor, string operatorBroj, string lozinka, string kasa, string proizvodIme, float tarifaProcent, float cena, float kolicina, string placanje, float vkupno, bool domasenProizvod)
         {
-            Cekor("SMETKA", cekor, s1, s0, s1b, proizvodIme, tarifaProcent, cena, kolicina, placanje, domasenProizvod);
+            Cekor("SMETKA", cekor, operatorBroj, lozinka, kasa, proizvodIme, tarifaProcent, cena, kolicina, placanje, domasenProizvod);
         }
 
-        public void Storniranje(int cekor, string s1, string s0, string s1b, string proizvodIme, float tarifaProcent, float cena, float kolicina, string placanje, float vkupno, bool domasenProizvod)
+        public void Storniranje(int cekor, string operatorBroj, string lozinka, string kasa, string proizvodIme, float tarifaProcent, float cena, float kolicina, string placanje, float vkupno, bool domasenProizvod)
         {
-            Cekor("STORNO", cekor, s1, s0, s1b, proizvodIme, tarifaProcent, cena, kolicina, placanje, domasenProizvod);
+            Cekor("STORNO", cekor, operatorBroj, lozinka, kasa, proizvodIme, tarifaProcent, cena, kolicina, placanje, domasenProizvod);
         }
 
-        private void Cekor(string smetka, int cekor, string s1, string s0, string s1b, string proizvodIme, float tarifaProcent, float cena, float kolicina, string placanje, bool domasenProizvod)
+        private void Cekor(string smetka, int cekor, string operatorBroj, string lozinka, string kasa, string proizvodIme, float tarifaProcent, float cena, float kolicina, string placanje, bool domasenProizvod)
         {
             switch (cekor)
             {
                 case 1:
                     m_Redovi.Clear();
                     m_Vkupno = 0;
-                    m_Redovi.Add(CFiskalnaKomanda.Red(smetka, s1, s0, s1b));
+                    m_Redovi.Add(CFiskalnaKomanda.Red(smetka, operatorBroj, lozinka, kasa));
                     break;
                 case 2:
                     m_Vkupno += Math.Round((decimal)cena * (decimal)kolicina, 2, MidpointRounding.AwayFromZero);
