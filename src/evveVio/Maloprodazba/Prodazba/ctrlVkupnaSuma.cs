@@ -476,7 +476,7 @@ namespace evveVio.Maloprodazba.Prodazba
             string cirilJazicinja = "АаБбВвГгДдЃѓЕеЖжЗзЅѕИиЈјКкЛлЉљМмНнЊњОоПпРрСсТтЌќУуФфХхЦцЧчЏџШш";
             string latinicaJazicinja = "AaBbVvGgDdGgEeZzZzDdIiJjKkLlLlMmNnNnOoPpRrSsTtKkUuFfHhCcCcDdSs";
 
-            for (int renderj = 0; renderj < 62; renderj++)
+            for (int index = 0; index < 62; index++)
             {
                 ciril = cirilJazicinja.ToCharArray();
                 latinica = latinicaJazicinja.ToCharArray();
