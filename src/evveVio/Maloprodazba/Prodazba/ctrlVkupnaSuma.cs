@@ -541,7 +541,7 @@ namespace evveVio.Maloprodazba.Prodazba
         }
         #endregion
 
-        #region Emrodzitanje
+        #region Fiskalizacija
 
         /// <summary>
         /// Items with quantity above zero go on a sale receipt, the rest on a storno receipt, and a
