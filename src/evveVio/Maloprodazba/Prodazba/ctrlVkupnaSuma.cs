@@ -75,7 +75,7 @@ namespace evveVio.Maloprodazba.Prodazba
 
             // An en-US format keeps a point for decimals and a comma for grouping whatever the
             // Windows culture is. false ignores the user's overrides.
-            nfi = new System.Globalization.CultureInfo("en-US", false).NumberFormat;
+            nfi = new CultureInfo("en-US", false).NumberFormat;
             nfi.NumberDecimalDigits = m_cenaDecMesta;
             lblIznos.Text = Convert.ToDecimal(0).ToString("N", nfi);
 
@@ -190,7 +190,7 @@ namespace evveVio.Maloprodazba.Prodazba
             byte LF = 10;
                 // Overwrites Smetka.txt in the current working directory. The text goes out
                 // through BinaryWriter on the same stream, with CR LF written as raw bytes.
-                sw = new StreamWriter("Smetka.txt", false, System.Text.Encoding.UTF8);
+                sw = new StreamWriter("Smetka.txt", false, Encoding.UTF8);
                 bw = new BinaryWriter(sw.BaseStream);
             try
             {
