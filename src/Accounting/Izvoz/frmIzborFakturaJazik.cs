@@ -127,7 +127,7 @@ namespace Accounting.Izvoz
             // it.
             configObjectJazik.Vrednost = cmbBoxJazik.Text.ToUpper();
 
-            IConfigFunction iConfigFunction = (IConfigFunction)ZalmeDor.Services.ProgramServices.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction iConfigFunction = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
 
             // Without the config service the default is silently not saved.
             if (iConfigFunction != null)
@@ -173,7 +173,7 @@ namespace Accounting.Izvoz
                 configObjectFaktPrDir.Vrednost = "N";
             }
 
-            IConfigFunction iConfigFunction = (IConfigFunction)ZalmeDor.Services.ProgramServices.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction iConfigFunction = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
 
             if (iConfigFunction != null)
             {
@@ -185,7 +185,7 @@ namespace Accounting.Izvoz
 
         private void CheckConfigDefaultDomasnaJazik()
         {
-            IConfigFunction iConfigFunction = (IConfigFunction)ZalmeDor.Services.ProgramServices.Services.GetService(typeof(IConfigFunction));
+            IConfigFunction iConfigFunction = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             if (iConfigFunction == null)
             {
                 throw new Exception("iConfigFunctions");
