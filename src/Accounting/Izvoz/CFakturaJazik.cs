@@ -280,8 +280,7 @@ namespace Accounting.Izvoz
         /// </summary>
         public bool Save()
         {
-            bool success = m_dbm.SaveFakturaJazik(this);
-            return success;
+            return m_dbm.SaveFakturaJazik(this);
         }
 
         /// <summary>
