@@ -302,7 +302,7 @@ namespace Accounting.Izvoz
 
         /// <summary>
         /// The character printed as the decimal separator for this language. It is stored as text,
-        /// and the shown code does not check its length.
+        /// and its length is not checked.
         /// </summary>
         public string DecimalSimbol
         {
