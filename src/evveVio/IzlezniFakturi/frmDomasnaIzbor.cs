@@ -47,7 +47,7 @@ namespace evveVio.IzlezniFakturi
 
 			// Runs after InitializeComponent so these localized texts replace the designer's fixed
 			// captions.
-			ILanguageService languageService = (ILanguageService)((ServiceManager)ProgramServices.Services).GetService(typeof(ILanguageService));
+			ILanguageService languageService = (ILanguageService)ProgramServices.Services.GetService(typeof(ILanguageService));
 			this.Text = languageService.GetString("IzborJazik");
 			columnJazik.Text = languageService.GetString("Jazik");
 			columnOznaka.Text = languageService.GetString("Oznaka");
