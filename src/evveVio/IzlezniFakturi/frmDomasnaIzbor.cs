@@ -127,7 +127,7 @@ namespace evveVio.IzlezniFakturi
 							Close();
 							break;
 						// Escape closes without raising the event.
-						case '\u001B': Close();
+						case (char)Keys.Escape: Close();
 							break;
 					}
 		}
