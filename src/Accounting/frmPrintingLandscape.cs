@@ -344,7 +344,7 @@ namespace Accounting
             this.ExportExcel(this.m_LocalReport);
         }
 
-        private void frmPrintingEx_Load(object sender, EventArgs e)
+        private void frmPrintingLandscape_Load(object sender, EventArgs e)
         {
             this.lblStatus.Text = "Start printing...";
         }
@@ -468,7 +468,7 @@ namespace Accounting
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Printing";
             base.TopMost = true;
-            base.Load += new System.EventHandler(this.frmPrintingEx_Load);
+            base.Load += new System.EventHandler(this.frmPrintingLandscape_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
         }
