@@ -1081,14 +1081,14 @@ namespace Accounting
 
 
             // The value is the total rebate on the invoice, printed as the overall discount.
-            float fakturanetoIznos = m_izleznaFaktura.VkupenRabatNaFaktura;
+            float vkupenRabat = m_izleznaFaktura.VkupenRabatNaFaktura;
 
 
             nfi.NumberDecimalDigits = m_cenaDecMesta;
             string netoTransport = m_izleznaFaktura.TransportBezDDV.ToString("N", nfi);
             string ddvTransport = m_izleznaFaktura.DDV_Transport.ToString("N", nfi);
 
-            string otstapkavkupno = fakturanetoIznos.ToString("N", nfi);
+            string otstapkavkupno = vkupenRabat.ToString("N", nfi);
 
             // The rebate percent always uses 2 decimals, whatever the price setting. The digit
             // count is then set back to price decimals.
@@ -1532,14 +1532,14 @@ namespace Accounting
 
 
 
-            float fakturanetoIznos = m_izleznaFaktura.VkupenRabatNaFaktura;
+            float vkupenRabat = m_izleznaFaktura.VkupenRabatNaFaktura;
 
 
             nfi.NumberDecimalDigits = m_cenaDecMesta;
             string netoTransport = m_izleznaFaktura.TransportBezDDV.ToString("N", nfi);
             string ddvTransport = m_izleznaFaktura.DDV_Transport.ToString("N", nfi);
 
-            string otstapkavkupno = fakturanetoIznos.ToString("N", nfi);
+            string otstapkavkupno = vkupenRabat.ToString("N", nfi);
 
             nfi.NumberDecimalDigits = 2;
             string odmetka = m_izleznaFaktura.RabatProcent.ToString("N", nfi) + "%";
@@ -1935,13 +1935,13 @@ namespace Accounting
 
 
 
-            float fakturanetoIznos = m_izleznaFaktura.VkupenRabatNaFaktura;
+            float vkupenRabat = m_izleznaFaktura.VkupenRabatNaFaktura;
 
             nfi.NumberDecimalDigits = m_cenaDecMesta;
             string netoTransport = m_izleznaFaktura.TransportBezDDV.ToString("N", nfi);
             string ddvTransport = m_izleznaFaktura.DDV_Transport.ToString("N", nfi);
 
-            string otstapkavkupno = fakturanetoIznos.ToString("N", nfi);
+            string otstapkavkupno = vkupenRabat.ToString("N", nfi);
             
             nfi.NumberDecimalDigits = 2;
             string odmetka = m_izleznaFaktura.RabatProcent.ToString("N", nfi) + "%";
