@@ -187,9 +187,9 @@ namespace Accounting
                 vkupenBRutoRabat);
         }
 
-        public void AddDevizniZiroSmetki(string ii1, string e1, string jj1, string e2, string ii2, string e3, string jj2, string e4)
+        public void AddDevizniZiroSmetki(string deviznaSmetka1, string deviznaSmetka2, string deviznaSmetka3, string deviznaSmetka4, string deviznaSmetka5, string deviznaSmetka6, string deviznaSmetka7, string deviznaSmetka8)
         {
-            Dodadi(m_dtblDevizniZiroSmetki, ii1, e1, jj1, e2, ii2, e3, jj2, e4);
+            Dodadi(m_dtblDevizniZiroSmetki, deviznaSmetka1, deviznaSmetka2, deviznaSmetka3, deviznaSmetka4, deviznaSmetka5, deviznaSmetka6, deviznaSmetka7, deviznaSmetka8);
         }
 
         public void AddIzvoznaKolicina(string paletiBroj, string paketiBroj, string brutoKgIznos, string netoKgIznos,
