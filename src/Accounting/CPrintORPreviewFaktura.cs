@@ -1252,8 +1252,7 @@ namespace Accounting
                     // rates. For example, 5 becomes "  5".
                     if (tarifa.Length == 1)
                     {
-                        string s1 = "  ";
-                        tarifa = s1 + stavka.TarifaProcent.ToString();
+                        tarifa = "  " + stavka.TarifaProcent.ToString();
                     }
                     string tarifa1 = stavka.Tarifa.Trim() + "   " + tarifa + "%";
 
@@ -1692,8 +1691,7 @@ namespace Accounting
                     string tarifa = stavka.TarifaProcent.ToString().Trim();
                     if (tarifa.Length == 1)
                     {
-                        string s1 = "  ";
-                        tarifa = s1 + stavka.TarifaProcent.ToString();
+                        tarifa = "  " + stavka.TarifaProcent.ToString();
                     }
                     string tarifa1 = stavka.Tarifa.Trim() + "   " + tarifa + "%";
 
@@ -1929,8 +1927,7 @@ namespace Accounting
             }
             else
             {
-                int a = m_izleznaFaktura.RokNaPlacanje;
-                rokPlakanja = a.ToString().Trim() + " дена по приемот на робата.";
+                rokPlakanja = m_izleznaFaktura.RokNaPlacanje.ToString().Trim() + " дена по приемот на робата.";
             }
 
 
@@ -2106,8 +2103,7 @@ namespace Accounting
                     string tarifa = stavka.TarifaProcent.ToString().Trim();
                     if (tarifa.Length == 1)
                     {
-                        string s1 = "  ";
-                        tarifa = s1 + stavka.TarifaProcent.ToString();
+                        tarifa = "  " + stavka.TarifaProcent.ToString();
                     }
                     string tarifa1 = stavka.Tarifa.Trim() + "   " + tarifa + "%";
 
@@ -2164,13 +2160,11 @@ namespace Accounting
             // empty label hides the value as well.
             if (paleti != "")
             {
-                int k = m_izleznaFaktura.Paleti;
-                paletiBroj = k.ToString();
+                paletiBroj = m_izleznaFaktura.Paleti.ToString();
             }
             if (paketi != "")
             {
-                int k = m_izleznaFaktura.Paketi;
-                paketiBroj = k.ToString();
+                paketiBroj = m_izleznaFaktura.Paketi.ToString();
             }
             if (brutoKg != "")
             {
