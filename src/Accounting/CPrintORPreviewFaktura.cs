@@ -1116,7 +1116,7 @@ namespace Accounting
                 {
                     // Uses the field converter. The local string soBukvi shadows it, which is why
                     // this.soBukvi is needed here.
-                    soBukviIznos = this.soBukvi.VratiSoBukvi((double)all);
+                    soBukviIznos = this.soBukvi.VratiSoBukvi(all);
                     soBukvi1 = soBukvi;
                 }
             }
@@ -1560,7 +1560,7 @@ namespace Accounting
             { 
                 if (m_izleznaFaktura.Valuta.Trim() == "DEN" || m_izleznaFaktura.Valuta.Trim() == "ДЕН")
                 {
-                    soBukviIznos = this.soBukvi.VratiSoBukvi((double)all);
+                    soBukviIznos = this.soBukvi.VratiSoBukvi(all);
                     soBukvi1 = soBukvi;
                 }
             }
@@ -1958,7 +1958,7 @@ namespace Accounting
             { 
                 if (m_izleznaFaktura.Valuta.Trim() == "DEN" || m_izleznaFaktura.Valuta.Trim() == "ДЕН")
                 {
-                    soBukviIznos = this.soBukvi.VratiSoBukvi((double)all);
+                    soBukviIznos = this.soBukvi.VratiSoBukvi(all);
                     // Here the amount-in-words caption is a fixed string, and the local name hides
                     // the field converter.
                     soBukvi = "Со букви: ";
