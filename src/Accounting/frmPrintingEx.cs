@@ -111,8 +111,7 @@ namespace Accounting
                 pg.Margins = new Margins(0, 50, 30, 30);
 
                 // A custom A5 size in hundredths of an inch, 5.49 by 7.80 inches.
-                System.Drawing.Printing.PaperSize pz = new System.Drawing.Printing.PaperSize("A5", 549, 780);
-                pg.PaperSize = pz;
+                pg.PaperSize = new System.Drawing.Printing.PaperSize("A5", 549, 780);
 
                 rpTemplate.LocalReport.PrintToPrinter(copy, pg, false);
 
@@ -132,8 +131,7 @@ namespace Accounting
 
             pg.Margins = new Margins(0, 50, 0, 0);
 
-            System.Drawing.Printing.PaperSize pz = new System.Drawing.Printing.PaperSize("A5", 549, 780);
-            pg.PaperSize = pz;
+            pg.PaperSize = new System.Drawing.Printing.PaperSize("A5", 549, 780);
 
             rpTemplate.LocalReport.PrintToPrinter(1, pg, false);
         }

@@ -110,8 +110,7 @@ namespace Accounting
                 pg.Margins = new Margins(0, 50, 30, 30);
 
                 // A custom size of 8.16 by 10.56 inches, in hundredths of an inch.
-                System.Drawing.Printing.PaperSize pz = new System.Drawing.Printing.PaperSize("A4", 816, 1056);
-                pg.PaperSize = pz;
+                pg.PaperSize = new System.Drawing.Printing.PaperSize("A4", 816, 1056);
 
                 rpTemplate.LocalReport.PrintToPrinter(copy, pg, false);
                 
@@ -130,8 +129,7 @@ namespace Accounting
 
             pg.Margins = new Margins(0, 50, 0, 0);
 
-            System.Drawing.Printing.PaperSize pz = new System.Drawing.Printing.PaperSize("A4", 816, 1056);
-            pg.PaperSize = pz;
+            pg.PaperSize = new System.Drawing.Printing.PaperSize("A4", 816, 1056);
 
             rpTemplate.LocalReport.PrintToPrinter(1, pg, false);
 

@@ -125,8 +125,7 @@ namespace Accounting
                 pg.Margins = new Margins(0, 50, 30, 30);
 
                 // A custom size in hundredths of an inch, 8.16 by 10.56 inches.
-                System.Drawing.Printing.PaperSize pz = new System.Drawing.Printing.PaperSize("A4", 816, 1056);
-                pg.PaperSize = pz;
+                pg.PaperSize = new System.Drawing.Printing.PaperSize("A4", 816, 1056);
 
                 rpTemplate.LocalReport.PrintToPrinter(copy, pg, false);
 
@@ -148,8 +147,7 @@ namespace Accounting
 
             pg.Margins = new Margins(0, 50, 0, 0);
 
-            System.Drawing.Printing.PaperSize pz = new System.Drawing.Printing.PaperSize("A4", 816, 1056);
-            pg.PaperSize = pz;
+            pg.PaperSize = new System.Drawing.Printing.PaperSize("A4", 816, 1056);
 
             rpTemplate.LocalReport.PrintToPrinter(1, pg, false);
         }
