@@ -179,14 +179,14 @@ namespace Accounting
 
         private void ExportExcel(LocalReport localRecport)
         {
-            Warning[] warningArray;
-            string[] strArray;
-            string str;
-            string str2;
-            string str3;
+            Warning[] warnings;
+            string[] streamIds;
+            string mimeType;
+            string encoding;
+            string extension;
             // The whole report is rendered as one Excel document. The mime type, encoding,
             // extension, stream list and warnings returned by Render are not used.
-            byte[] destinationArray = localRecport.Render("Excel", null, out str, out str2, out str3, out strArray, out warningArray);
+            byte[] excel = localRecport.Render("Excel", null, out mimeType, out encoding, out extension, out streamIds, out warnings);
             // The user chooses the file; cancelling the dialog writes nothing.
             using (SaveFileDialog dialog = new SaveFileDialog())
             {
@@ -196,7 +196,7 @@ namespace Accounting
                     return;
                 }
                 FileStream stream = new FileStream(dialog.FileName, FileMode.Create);
-                stream.Write(destinationArray, 0, destinationArray.Length);
+                stream.Write(excel, 0, excel.Length);
                 stream.Close();
             }
         }
