@@ -270,7 +270,7 @@ namespace Accounting
 
         public void PrintDocument(short brojKopii)
         {
-            bool flag = false;
+            bool pecatacPostoi = false;
             this.m_PrintPreview = false;
             this.printProgress.Value = 0;
             // The bar counts pages, so Export must already have filled m_streams. With the
@@ -281,19 +281,19 @@ namespace Accounting
             // installed printer, compared case-insensitively.
             if (this.m_Pecatac == "")
             {
-                flag = true;
+                pecatacPostoi = true;
             }
             else
             {
-                foreach (string str in PrinterSettings.InstalledPrinters)
+                foreach (string instaliran in PrinterSettings.InstalledPrinters)
                 {
-                    if (str.ToUpper() == this.m_Pecatac.ToUpper())
+                    if (instaliran.ToUpper() == this.m_Pecatac.ToUpper())
                     {
-                        flag = true;
+                        pecatacPostoi = true;
                     }
                 }
             }
-            if (flag)
+            if (pecatacPostoi)
             {
                 if (!this.m_IzborPecatac)
                 {
@@ -353,26 +353,26 @@ namespace Accounting
         {
             try
             {
-                bool flag = false;
+                bool pecatacPostoi = false;
                 this.m_PrintPreview = true;
                 // In preview mode the progress form stays hidden. Only the preview dialog is
                 // shown.
                 base.Visible = false;
                 if (this.m_Pecatac == "")
                 {
-                    flag = true;
+                    pecatacPostoi = true;
                 }
                 else
                 {
-                    foreach (string str in PrinterSettings.InstalledPrinters)
+                    foreach (string instaliran in PrinterSettings.InstalledPrinters)
                     {
-                        if (str.ToUpper() == this.m_Pecatac.ToUpper())
+                        if (instaliran.ToUpper() == this.m_Pecatac.ToUpper())
                         {
-                            flag = true;
+                            pecatacPostoi = true;
                         }
                     }
                 }
-                if (flag)
+                if (pecatacPostoi)
                 {
                     // Preview starts from the default printer's settings. These are replaced only
                     // when a printer name is set or a printer choice is requested.
