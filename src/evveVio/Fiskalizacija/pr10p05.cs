@@ -77,7 +77,7 @@ namespace evveVio.Fiskalizacija
         /// </summary>
         public CDetalen()
         {
-            IConfigFunction iConfigFunctions = (IConfigFunction)((ServiceManager)ProgramServices.Services).GetService(typeof(IConfigFunction));
+            IConfigFunction iConfigFunctions = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
             if (iConfigFunctions == null)
             {
                 throw new Exception("iConfigFunctions");
