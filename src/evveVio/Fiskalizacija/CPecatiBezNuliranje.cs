@@ -14,7 +14,7 @@ namespace evveVio.Fiskalizacija
 		{
 			// Throws when no IConfigFunction service is registered; the menu command catches this
 			// and shows the message.
-			IConfigFunction iConfigFunctions = (IConfigFunction)(((ServiceManager)(ProgramServices.Services)).GetService(typeof(IConfigFunction)));
+			IConfigFunction iConfigFunctions = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
 			if (iConfigFunctions == null) throw new Exception("iConfigFunctions");
 			IConfigObject ioConfigFatalPath;
 			ioConfigFatalPath = null;
