@@ -16,18 +16,18 @@ namespace evveVio.Fiskalizacija
 			// and shows the message.
 			IConfigFunction iConfigFunctions = (IConfigFunction)ProgramServices.Services.GetService(typeof(IConfigFunction));
 			if (iConfigFunctions == null) throw new Exception("iConfigFunctions");
-			IConfigObject ioConfigFatalPath;
-			ioConfigFatalPath = null;
+			IConfigObject ioConfigFiscalPath;
+			ioConfigFiscalPath = null;
 			
-			ioConfigFatalPath = iConfigFunctions.GetConfig("FISCPATH");	
+			ioConfigFiscalPath = iConfigFunctions.GetConfig("FISCPATH");	
 			IConfigObject ioFiscPrintConfig = null;
 			ioFiscPrintConfig	=iConfigFunctions.GetConfig("FISCPRINT"); 
 			// The report object gets the FISCPRINT printer setting and the FISCPATH folder exactly
 			// as stored, without trimming.
-			izvestajBezNuliranje = new CIzvestajBEZNuliranje(ioFiscPrintConfig.Vrednost, ioConfigFatalPath.Vrednost);
-			if (ioConfigFatalPath != null)
+			izvestajBezNuliranje = new CIzvestajBEZNuliranje(ioFiscPrintConfig.Vrednost, ioConfigFiscalPath.Vrednost);
+			if (ioConfigFiscalPath != null)
 			{
-				m_FiscalPath =ioConfigFatalPath.Vrednost.Trim();	
+				m_FiscalPath =ioConfigFiscalPath.Vrednost.Trim();	
 			}		
 		}		
 		public void PecatiIzvestaj()
