@@ -31,8 +31,8 @@ namespace evveVio.Fiskalizacija
 			try
 			{
 				// A new instance is created on each run, so settings are read again every time.
-				CPecatiBezNuliranje	iot= new CPecatiBezNuliranje();
-				iot.PecatiIzvestaj();
+				CPecatiBezNuliranje	pecatiBezNuliranje= new CPecatiBezNuliranje();
+				pecatiBezNuliranje.PecatiIzvestaj();
 			}
 			catch(Exception ex)
 			{
