@@ -29,10 +29,10 @@ namespace evveVio.Fiskalizacija
             evveVio.Base.IConfigObject cLocalPath = null;
             cLocalPath = iConfigFunctions.GetConfig("FISCPATH");
 
-            evveVio.Base.IConfigObject cPrintPath = null;
-            cPrintPath = iConfigFunctions.GetConfig("FISCPRINT");
+            evveVio.Base.IConfigObject cFiscalPrint = null;
+            cFiscalPrint = iConfigFunctions.GetConfig("FISCPRINT");
 
-            _sluzbeVadenjeNaPari = new CSluzbenVnesNaPari(cPrintPath.Vrednost, cLocalPath.Vrednost);
+            _sluzbeVadenjeNaPari = new CSluzbenVnesNaPari(cFiscalPrint.Vrednost, cLocalPath.Vrednost);
 
             if (cLocalPath != null)
             {
