@@ -168,7 +168,7 @@ namespace evveVio.IzlezniFakturi.KreiranjeExcel
 			{
 				// Enter acts like the button and Esc closes. The box forces upper case, so typing
 				// the word in lowercase still matches.
-				case (char)13:
+				case (char)Keys.Enter:
 					string nuliranje = this.txtNuliranje.Text.Trim();
 					if(nuliranje==Lang.GetString("NOV").ToUpper()) 
 					{
@@ -239,7 +239,7 @@ namespace evveVio.IzlezniFakturi.KreiranjeExcel
 		{
 			switch(e.KeyChar)
 			{
-				case (char)27:
+				case (char)Keys.Escape:
 					this.Close();
 					break;
 			}
