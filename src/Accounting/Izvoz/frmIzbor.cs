@@ -102,7 +102,7 @@ namespace Accounting.Izvoz
                     OnSelectOneOfAllJazici();
                     Close();
                     break;
-                case '\u001B':
+                case (char)Keys.Escape:
                     Close();
                     break;
             }
